@@ -1,0 +1,56 @@
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Diagnostics;
+using RecompOne.Runtime.Memory;
+using System.Runtime.CompilerServices;
+using static Recompiled.XMenMutantAcademy2;
+
+namespace Recompiled;
+
+public static partial class XMenMutantAcademy2
+{
+    /// <summary>
+    /// Copies the 224-byte table at 0x8009EFFC over the active table at 0x8009E1A8, stores 25 at
+    /// GP+3220, then calls func_8007055C.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void call_80025BE4(CpuContext c, IMemory m)
+    {
+        CallRing.Enter(0x80025BE4u);
+        c.V0 = 0x800a0000u;
+        c.V1 = c.V0 - 0x1e58;
+        c.V0 = 0x800a0000u;
+        c.V0 = c.V0 - 0x1004;
+        c.A0 = c.V0 + 0xe0;
+        while (true)
+        {
+            c.A3 = m.ReadU32((uint)(c.V0));
+            c.T0 = m.ReadU32((uint)(c.V0 + 4));
+            c.T1 = m.ReadU32((uint)(c.V0 + 8));
+            c.T2 = m.ReadU32((uint)(c.V0 + 12));
+            m.WriteU32((uint)(c.V1), c.A3);
+            m.WriteU32((uint)(c.V1 + 4), c.T0);
+            m.WriteU32((uint)(c.V1 + 8), c.T1);
+            m.WriteU32((uint)(c.V1 + 12), c.T2);
+            c.V0 = c.V0 + 16u;
+            // The exit test is exact equality. 224 bytes is 14 blocks of 16, so the length must
+            // stay a multiple of 16 or the loop never ends.
+            if (c.V0 == c.A0)
+            {
+                break;
+            }
+            c.V1 = c.V1 + 16u;
+        }
+        c.V1 = c.V1 + 16u;
+        c.V0 = 25u;
+        m.WriteU32((uint)(c.GP + 3220), c.V0);
+        c.V0 = 0x800a0000u;
+        c.V0 = c.V0 - 0x1e58;
+        c.A0 = m.ReadU32((uint)(c.V0 + 204));
+        c.A1 = m.ReadU32((uint)(c.V0 + 212));
+        c.A2 = m.ReadU32((uint)(c.V0 + 220));
+        c.RA = 0x80025fa8;
+        func_8007055C(c, m);
+        c.RA = m.ReadU32((uint)(c.SP + 16));
+        c.SP = c.SP + 24u;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Recompiled
+{
+    public static partial class XMenMutantAcademy2
+    {
+    }
+}

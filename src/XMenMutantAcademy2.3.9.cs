@@ -1,0 +1,190 @@
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using System.Runtime.CompilerServices;
+
+namespace Recompiled
+{
+    public static unsafe partial class XMenMutantAcademy2
+    {
+        /// <summary>
+        /// Same as call_801135A4 but with zero speeds at +32 and +34 and a different word at +56;
+        /// it also ends the enclosing 128-byte frame, so S4, S7 and FP must be valid on entry.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void call_80113618(CpuContext c, IMemory m)
+        {
+            RecompOne.Runtime.Diagnostics.CallRing.Enter(2148611608u);
+            
+            c.V0 = 2148204544u;
+            c.V0 = c.V0 - 3352;
+            c.V1 = c.S4 << 6;
+            c.V1 = c.V1 + c.V0;
+            c.V0 = 2148597760u;
+            c.V0 = c.V0 + 14328;
+            
+            m.WriteU16(c.V1 + 32, (ushort)(0x0));
+            
+            m.WriteU16(c.V1 + 34, (ushort)(0x0));
+            
+            m.WriteU32(c.V1 + 56, (uint)(c.V0));
+            // S0 starts as the fighter record number, one past owner S7.
+            c.S0 = c.S7 + 1;
+            
+            c.A0 = c.S0;
+            c.A1 = 0;
+            c.RA = 2148611680u; //Stub RA
+            
+            _ = func_80010D3C(c, m);
+            c.V1 = 2148204544u;
+            c.V1 = c.V1 - 3352;
+            c.A0 = c.S4 << 6;
+            c.S1 = c.A0 + c.V1;
+            c.A0 = c.S1;
+            c.A1 = 128;
+            c.A2 = c.A1;
+            c.A3 = c.A1;
+            
+            m.WriteU16(c.S1 + 2, (ushort)(c.V0));
+            c.RA = 2148611720u; //Stub RA
+            
+            _ = func_8006D58C(c, m);
+            c.V0 = 2148204544u;
+            c.A1 = c.V0 - 11472;
+            // S0 becomes base - 11472 + S0*1620, with the shifts multiplying by 7, 28, 27, 405 and
+            // then 1620.
+            c.V0 = c.S0 << 3;
+            c.V0 = c.V0 - c.S0;
+            c.V0 = c.V0 << 2;
+            c.V0 = c.V0 - c.S0;
+            c.V1 = c.V0 << 4;
+            c.V1 = c.V1 - c.V0;
+            c.V1 = c.V1 << 2;
+            c.S0 = c.V1 + c.A1;
+            c.V0 = (uint)m.ReadU8(c.S0 + 6);
+            
+            if(c.V0 == 0)
+            {
+                c.V1 = 10;
+            }
+            else
+            {
+                c.V1 = 10;
+                c.V1 = 13;
+            }
+            c.V0 = c.S7 << 3;
+            c.V0 = c.V0 - c.S7;
+            c.V0 = c.V0 << 2;
+            c.V0 = c.V0 - c.S7;
+            c.A0 = c.V0 << 4;
+            c.A0 = c.A0 - c.V0;
+            c.A0 = c.A0 << 2;
+            c.V0 = c.A1 + 1620;
+            // This is the same record as S0, reached as S7*1620 + base - 11472 + 1620.
+            c.A0 = c.A0 + c.V0;
+            c.A1 = c.SP + 24;
+            c.A2 = 2148335616u;
+            c.A2 = c.A2 + 25072;
+            // The table entry is in row S7 (80 bytes per row) at word 10 or 13, picked by owner
+            // byte +6.
+            c.V1 = c.V1 << 2;
+            c.V0 = c.S7 << 2;
+            c.V0 = c.V0 + c.S7;
+            c.V0 = c.V0 << 4;
+            c.V1 = c.V1 + c.V0;
+            c.V1 = c.V1 + c.A2;
+            
+            m.WriteU32(c.SP + 16, 0x0);
+            
+            m.WriteU32(c.SP + 20, 0x0);
+            c.A2 = m.ReadU32(c.V1 + 0);
+            c.A3 = 0;
+            c.RA = 2148611872u; //Stub RA
+            
+            _ = func_8007FB10(c, m);
+            c.V0 = (uint)m.ReadU16(c.S0 + 16);
+            // Owner angles 0..2048 take the mirrored branch after masking to 12 bits.
+            c.V0 = c.V0 & 4095;
+            c.V0 = c.V0 - 2048;
+            
+            if((int)c.V0 <= 0)
+            {
+                c.V0 = 1;
+                c.FP = 0u - c.FP;
+                m.WriteU8(c.S1 + 6, (byte)(c.V0));
+                
+                // With speed 0 the negation leaves +32 at 0, so only the flag, the angle and FP
+                // change.
+                c.V0 = (uint)(short)m.ReadU16(c.S1 + 32);
+                c.V1 = 2048;
+                m.WriteU16(c.S1 + 16, (ushort)(c.V1));
+                c.V0 = 0u - c.V0;
+                m.WriteU16(c.S1 + 32, (ushort)(c.V0));
+            }
+            else
+            {
+                c.V0 = 1;
+                
+                m.WriteU8(c.S1 + 6, (byte)(0x0));
+                
+                m.WriteU16(c.S1 + 16, (ushort)(0x0));
+            }
+            c.V0 = 2148204544u;
+            c.V0 = c.V0 - 3352;
+            c.A0 = c.S4 << 6;
+            c.A0 = c.A0 + c.V0;
+            
+            m.WriteU16(c.A0 + 36, (ushort)(0x0));
+            // FP, already negated on the mirrored path, is added to the halfword at SP+32 before
+            // it goes to +8.
+            c.V0 = (uint)m.ReadU16(c.SP + 32);
+            c.V0 = c.V0 + c.FP;
+            
+            m.WriteU16(c.A0 + 8, (ushort)(c.V0));
+            c.V0 = (uint)m.ReadU16(c.SP + 34);
+            
+            c.A1 = 0;
+            
+            m.WriteU16(c.A0 + 10, (ushort)(c.V0));
+            c.V1 = (uint)m.ReadU16(c.SP + 36);
+            c.V0 = 1000;
+            
+            m.WriteU16(c.A0 + 20, (ushort)(c.V0));
+            
+            m.WriteU16(c.A0 + 22, (ushort)(c.V0));
+            c.V0 = 1024;
+            
+            m.WriteU16(c.A0 + 18, (ushort)(c.V0));
+            c.V0 = 0xffffff9cu;
+            
+            m.WriteU16(c.A0 + 24, (ushort)(0x0));
+            
+            m.WriteU8(c.A0 + 4, (byte)(0x0));
+            
+            m.WriteU16(c.A0 + 14, (ushort)(0x0));
+            
+            m.WriteU16(c.A0 + 30, (ushort)(c.V0));
+            
+            m.WriteU16(c.A0 + 52, (ushort)(c.S7));
+            
+            m.WriteU16(c.A0 + 12, (ushort)(c.V1));
+            c.RA = 2148612040u; //Stub RA
+            
+            _ = func_8006D400(c, m);
+            // The saved registers at SP+88..124 are reloaded and the 128-byte frame released,
+            // although this routine never allocated it.
+            c.RA = m.ReadU32(c.SP + 124);
+            c.FP = m.ReadU32(c.SP + 120);
+            c.S7 = m.ReadU32(c.SP + 116);
+            c.S6 = m.ReadU32(c.SP + 112);
+            c.S5 = m.ReadU32(c.SP + 108);
+            c.S4 = m.ReadU32(c.SP + 104);
+            c.S3 = m.ReadU32(c.SP + 100);
+            c.S2 = m.ReadU32(c.SP + 96);
+            c.S1 = m.ReadU32(c.SP + 92);
+            c.S0 = m.ReadU32(c.SP + 88);
+            
+            c.SP = c.SP + 128;
+        }
+        
+    }
+}

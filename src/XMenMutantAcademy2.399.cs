@@ -1,0 +1,5 @@
+namespace Recompiled;
+
+public static unsafe partial class XMenMutantAcademy2
+{
+}

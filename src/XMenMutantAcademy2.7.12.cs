@@ -1,0 +1,6 @@
+namespace Recompiled;
+#pragma warning disable CS0219
+
+public static partial class XMenMutantAcademy2
+{
+}
