@@ -6,7 +6,7 @@ using RecompOne.Runtime.Runtime;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Creates one effect for fighter index A0 with mode 2 and offset 25. It then sets the

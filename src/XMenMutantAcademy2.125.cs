@@ -10,7 +10,7 @@ namespace Recompiled;
 /// with a fifth at the caller's SP+0x10, and results come back in V0. S registers and RA are
 /// restored from the frame before returning, so callers keep their values.
 /// </summary>
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80112C98(CpuContext c, IMemory m)

@@ -9,7 +9,7 @@ using RecompOne.Runtime.Memory;
 /// Routines over emulated registers c and memory m. Each one spills the S registers and RA it uses
 /// to its stack frame and restores them before returning, so callers keep their values.
 /// </summary>
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Configures effect slot A0, whose record sits at 0x800C3288 + A0 * 1580. func_8010D4D8 zeroes

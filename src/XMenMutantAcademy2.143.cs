@@ -7,7 +7,7 @@ namespace Recompiled;
 /// Arguments arrive in A0 to A3, with later ones at SP + 16 upward, and results return in V0. Every
 /// S register a routine uses is saved on entry and restored before return.
 /// </summary>
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80114748(CpuContext c, IMemory m) {
         CallRing.Enter(0x80114748u);

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Fills the two player tables from each player's identifier. Every case writes -1 at offset 0

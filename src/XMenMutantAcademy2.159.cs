@@ -6,7 +6,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.UI;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Bios;
+using static Recompiled.Bios;
 
 namespace Recompiled;
 public static partial class XMenMutantAcademy2

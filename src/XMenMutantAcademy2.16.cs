@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Diagnostics;
 
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
 
     [MethodImpl(MethodImplOptions.NoInlining)]

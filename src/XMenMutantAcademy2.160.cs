@@ -6,7 +6,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 namespace Recompiled
 {
-	public static class XMenMutantAcademy2
+	public static partial class XMenMutantAcademy2
 	{
 		/// <summary>
 		/// Adds the step at 0x80090000 - 22284 to the gauge at - 22280 on each call. This runs only

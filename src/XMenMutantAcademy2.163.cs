@@ -12,7 +12,7 @@ namespace Recompiled
     /// table at 0x800AB4F0 (0x800B0000 - 0x4B10) uses the same layout shifted by 0x196, so record
     /// offset 0x276 falls back to default offset 0xE0. Results come back in V0.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Returns in V0 the attribute at record offset 0x276 for slot A0 and selector A1, or 0

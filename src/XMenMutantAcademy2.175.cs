@@ -2,7 +2,7 @@ namespace Recompiled;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Picks a move for the fighter record in A0 and applies it. It scans the fighter's 12-byte

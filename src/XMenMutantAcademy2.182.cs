@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Sets state for the fighter record at A1. When byte +1091 or +1092 is set, it calls

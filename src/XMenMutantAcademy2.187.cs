@@ -1,5 +1,5 @@
 using rt = RecompOne.Runtime;
-using static RecompOne.Runtime.Helpers;
+using RecompOne.Runtime.Helpers;
 using System.Runtime.CompilerServices;
 using ctx = RecompOne.Runtime.Context.CpuContext;
 using mem = RecompOne.Runtime.Memory.IMemory;

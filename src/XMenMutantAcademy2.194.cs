@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Rolls up to three effects per call. Id 341 gets 17..24 when the low six bits of a

@@ -8,7 +8,7 @@ using RecompOne.Runtime.Memory;
 using Silk.NET.Input;
 
 namespace Recompiled;
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Per-frame hook for one 64-byte slot in A0. It grows +20 and +22 by 1000 up to 16000 and

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.N64.Funcs;
 using static RecompOne.Runtime.N64.GTE;
-using static RecompOne.Runtime.N64.HLE.Bios;
+using static Recompiled.Bios;
 
 namespace Recompiled;
 

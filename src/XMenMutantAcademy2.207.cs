@@ -8,7 +8,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Reflection;
 namespace Recompiled
 {
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
 // 2148335616u + 28424u
 private const uint RecordBase = 2148364040u;

@@ -12,7 +12,7 @@ namespace Recompiled
     /// Each routine is named after the address it passes to CallRing.Enter. It works directly on
     /// the registers in c and the memory in m.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Fills the 32-byte block at 0x800D6F08 (0x800D0000 + 28424). Offsets 0 to 14 are written

@@ -8,7 +8,7 @@ using RecompOne.Runtime.Diagnostics;
 namespace Recompiled;
 
 [SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "Recompiled code uses bespoke function names.")]
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Fills sixteen halfwords at 2148335616 + 28424 (offsets 0 to 30). The first eight are fixed.

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Dispatch;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Writes eight halfwords at 0x800D6F08 (+0..+14), then reads a mode at 0x800AE3DE to pick

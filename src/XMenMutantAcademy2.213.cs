@@ -5,7 +5,7 @@ using RecompOne.Runtime.Diagnostics;
 
 namespace Recompiled;
 
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void call_8002D4BC(CpuContext c, IMemory m)

@@ -8,7 +8,7 @@ using RecompOne.Runtime.Memory;
 namespace Recompiled;
 
 #nullable disable
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
   [MethodImpl(MethodImplOptions.NoInlining)]
   public static void call_8002D570 (CpuContext c, IMemory m)

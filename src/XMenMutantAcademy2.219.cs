@@ -11,7 +11,7 @@ namespace Recompiled
     /// are fixed per entry point. The second eight (+0x10 to +0x1E) come from a table entry chosen
     /// by a stored selection.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Writes the first block with nonzero values at +0x00 and +0x04 to +0x0C, then fills the

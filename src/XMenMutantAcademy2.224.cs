@@ -5,7 +5,7 @@ using RecompOne.Runtime.Diagnostics;
 
 namespace Recompiled;
 
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8002F81C(CpuContext c, IMemory m) {
         CallRing.Enter(0x8002F81CU);  // XMenMA2 @ 0x8002F81C

@@ -191,7 +191,7 @@ public static partial class XMenMutantAcademy2
             }
             if (c.S4 == 0u)
             {
-                RecompOne.Runtime.Bios.Bios.Break(c, m);
+                Bios.Break(c, m);
             }
             c.At = 4294967295u;
             if (c.S4 != c.At)
@@ -203,7 +203,7 @@ public static partial class XMenMutantAcademy2
                 c.At = 2147483648u;
                 if (c.A2 == c.At)
                 {
-                    RecompOne.Runtime.Bios.Bios.Break(c, m);
+                    Bios.Break(c, m);
                 }
             }
             c.A2 = c.LO;

@@ -4,7 +4,7 @@ using static RecompOne.Runtime.RecompilerIntrinsics;
 
 namespace Recompiled;
 
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// <para>ROM Address: 0x800334EC</para>

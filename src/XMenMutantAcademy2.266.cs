@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Spawns one effect. It takes a 64-byte effect slot and a 22-byte entry and fills both

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using System.Runtime.CompilerServices;
 
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
     /// <summary>
     /// Each routine saves the callee-saved registers it uses on the emulated stack and restores
     /// them, with SP, before returning.

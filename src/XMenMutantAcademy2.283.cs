@@ -9,7 +9,7 @@ namespace Recompiled
     /// Each routine fills a record at A1, moves the meter word at +0x3C, then adds the meter into
     /// the word at +0x1C. The three routines differ only in the preset bytes they write first.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Presets are factor 0x28 at +14, 0x40 at +17, 0x4B at +19 and 0x5A at +23, with zeros at

@@ -10,7 +10,7 @@ namespace Recompiled
     /// The three entries share one body and differ only in the fade factor stored at byte 14 of the
     /// block at A1 (155, 165 or 175). A change to one body must be made to all three.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Fades the block at A1 by 155/256, or replaces its first 64 bytes with the block at

@@ -9,7 +9,7 @@ namespace Recompiled
     /// whose address is in A1 and on the table entry chosen by S1. Every method carries its own
     /// copy of the labels and steps, so a change to one path must be repeated in all three.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// call_8004E068 @ 0x8004E068

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Recompiled routines that work only through the register state in CpuContext and reads and
     /// writes on IMemory.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void call_8004E43C(CpuContext c, IMemory m)  // func_8004E43C

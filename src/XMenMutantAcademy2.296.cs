@@ -10,7 +10,7 @@ namespace Recompiled {
     /// entry, +4 holds a type code, +0, +8 and +0xC hold parameters, and +0x10 and +0x14 are
     /// zeroed. The fill routines return V0 pointing at the next entry.
     /// </summary>
-    public static class XMenMutantAcademy2 {
+    public static partial class XMenMutantAcademy2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8004F2D0(CpuContext c, IMemory m) {
             CallRing.Enter(0x8004F2D0);

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Diagnostics;
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Appends a type 9 record to the queue of slot A2. A1 is an index checked against the

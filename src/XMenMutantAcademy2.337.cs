@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.Helpers;
+using RecompOne.Runtime.Helpers;
 using static RecompOne.Runtime.Wrappers.Kernel;
 using static RecompOne.Runtime.Wrappers.Pad;
 using static RecompOne.Runtime.Wrappers.Syscalls;

@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Each routine saves the S registers and RA it changes on the emulated stack and restores them
 /// before returning, so callers can rely on S0..S7 and FP across these calls.
 /// </summary>
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Builds one effect record. A0 goes to +0x34 and, plus one, to func_80010D3C. A1 goes to +8,

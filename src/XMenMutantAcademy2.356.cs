@@ -9,7 +9,7 @@ using RecompOne.Runtime.Runtime;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Builds slot A0's model tables from the model data at A1 and packs them into the output

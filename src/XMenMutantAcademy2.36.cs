@@ -9,7 +9,7 @@ namespace Recompiled
     /// and +56 in the 64-byte slots. The routines here overwrite that address to move an effect
     /// into its next phase.
     /// </summary>
-    public static class XMenMutantAcademy2 {
+    public static partial class XMenMutantAcademy2 {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8010D244(CpuContext c, IMemory m) {
             CallRing.Enter(0x8010D244);

@@ -4,7 +4,7 @@ using RecompOne.Runtime;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
 		/// <summary>
 		/// This routine blends two keyframes for every bone of a character. Arguments are A0 =

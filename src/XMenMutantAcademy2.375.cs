@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
     // 0x8007F7B8
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,7 +15,7 @@ namespace Recompiled
     /// five 32-bit words with 4096 standing for 1.0. Every product is shifted right by 12 to return
     /// to that scale.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Scales the matrix at A0 in place. Each element is multiplied by the factor for its

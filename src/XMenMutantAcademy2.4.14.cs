@@ -3,8 +3,8 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Runtime;
 using RecompOne.Runtime.Diagnostics;
 using static RecompOne.Runtime.Runtime.MipsRuntime;
-using Bios = RecompOne.Runtime.Runtime.HleBios;
-using Gte = RecompOne.Runtime.Runtime.HleGte;
+using Bios = Recompiled.Bios;
+using Gte = RecompOne.Runtime.Gte;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

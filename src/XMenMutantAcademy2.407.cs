@@ -7,7 +7,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Parses one controller reply while the layout loads. V0 is 1 when a step is complete, and

@@ -11,7 +11,7 @@ namespace Recompiled
     /// found them. Arguments arrive in A0-A3, and any fifth or later argument goes on the stack
     /// from SP+16.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
 
         /// <summary>

@@ -2,7 +2,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Helpers;
+using RecompOne.Runtime.Helpers;
 
 namespace Recompiled;
 

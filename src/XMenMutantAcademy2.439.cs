@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_801098E0(CpuContext c, IMemory m)

@@ -9,7 +9,7 @@ using RecompOne.Runtime.Diagnostics;
 /// Menu drawing routines. Both pass x, y, colour and a zero in A0-A3 to func_8006C268, with the
 /// text pointer as a fifth argument.
 /// </summary>
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     // ReSharper disable UnusedParameter.Global
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Mips;
 
 namespace Recompiled;
 
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Spawns one effect tied to an entry of the 1620-byte table at 0x800AD984. A0 picks the entry,

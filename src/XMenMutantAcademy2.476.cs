@@ -10,7 +10,7 @@ namespace Recompiled
     /// Recompiled game routines for <c>XMenMutantAcademy2</c>.
     /// Each routine works on the shared CPU context and emulated memory.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Sets up an effect in a free 1580-byte slot. A0 picks the S2 row and record, and A1

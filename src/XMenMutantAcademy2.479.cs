@@ -3,7 +3,7 @@ namespace Recompiled
     /// <summary>
     /// Auto-generated, bug-faithful C# translation of XMenMutantAcademy2.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Starts an effect slot for fighter A1, with A0 selecting the slot. It marks the slot

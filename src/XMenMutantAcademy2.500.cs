@@ -11,7 +11,7 @@ namespace Recompiled;
 /// in a word at SP+0x10 upward in the caller's frame. Results come back in c.V0. Each method here
 /// saves the S registers and RA it uses on the emulated stack and reloads them before returning.
 /// </summary>
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
     /// <summary>
     /// Runs one frame of the sequence for the object at A0, driven by the 16-bit step counter at
     /// +0x5EE. This method never increments the counter; it only resets it at 28. Every halfword

@@ -12,7 +12,7 @@ namespace Recompiled
     /// the caller's frame. Results come back in V0, and the S registers and RA are saved on the
     /// emulated stack and restored before returning.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80112D78(CpuContext c, IMemory m)

@@ -2,7 +2,6 @@ namespace Recompiled
 {
     using System;
     using System.Runtime.CompilerServices;
-    using Bios = RecompOne.Runtime.Bios.klabios;
     using RecompOne.Runtime.Cop0;
 
     public static partial class XMenMutantAcademy2

@@ -8,7 +8,7 @@ namespace Recompiled;
 /// <summary>
 /// Recompiled module "XMenMA2".
 /// </summary>
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
     /// <summary>
     /// Spawns a 64-byte effect object whose per-frame handler is ptr_80112CE0. A0 is the owner
     /// index and A1..A3 are the start coordinates. Returns the slot index, or 0 when no slot is

@@ -9,7 +9,7 @@ namespace Recompiled {
 /// Each method mirrors one routine: arguments and results pass through the registers in c, and
 /// memory through m.
 /// </summary>
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
 /// <summary>
 /// Maps a code in A0 to a value in V0 through a five-entry jump table. The compare is unsigned, so
 /// any code outside 0..4, negative ones included, yields 0xe.

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// leave in V0, and S0 to S5 and RA are saved to the stack and restored before returning, as in
 /// func_801CFED0.
 /// </summary>
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void call_801CFE08(CpuContext c, IMemory m)

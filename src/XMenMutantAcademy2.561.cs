@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80109E7C(CpuContext c, IMemory m)

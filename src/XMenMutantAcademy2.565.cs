@@ -2,8 +2,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Context.CpuContext;
 using static RecompOne.Runtime.Diagnostics.CallRing;
-using static Recompiled.Recompiled;
-using static RecompOne.Runtime.Helpers;
+using Recompiled;
+using RecompOne.Runtime.Helpers;
 namespace Recompiled
 {
     public static partial class XMenMutantAcademy2

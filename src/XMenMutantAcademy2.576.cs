@@ -18,7 +18,7 @@ using RecompOne.Runtime.Host;
 using RecompOne.Runtime.ISA;
 
 namespace Recompiled {
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
     /// <summary>
     /// Spawns an effect for player A0. A1 scales the horizontal step, A2 is the vertical step
     /// stored at +0x22, and A3 nonzero selects the larger start sizes.

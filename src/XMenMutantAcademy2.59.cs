@@ -6,7 +6,7 @@ using RecompOne.Runtime;
 using System.Runtime.CompilerServices;
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// The words at 0x800AB360 and 0x800AAABC are read on entry, overridden for the draw calls

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Diagnostics;
 using System.Runtime.CompilerServices;
 
-public static class XMenMutantAcademy2 {
+public static partial class XMenMutantAcademy2 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_801D6B18(CpuContext c, IMemory m) {
         CallRing.Enter(2149411608u);

@@ -8,7 +8,7 @@ namespace Recompiled;
 
 #pragma warning disable CS1591
 
-public static class XMenMutantAcademy2
+public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Per-frame step for a screen with two option pairs, the words at +2948/+2952 and +2940/+2944

@@ -8,7 +8,7 @@ namespace Recompiled
     /// <summary>
     /// Translated routines. Each takes the CPU context and memory, with registers kept in c.
     /// </summary>
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         /// <summary>
         /// Spawns one effect record for S7 (from A1) using A0 (kept in S5) and kind S6 (from A2).

@@ -1,13 +1,13 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Diagnostics;
-using ZalriVel.Runtime.Bindings;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Mmio;
-using ZalriVel.Runtime.Timing;
-using ZalriVel.Runtime.VectorUnit.Scalar;
-using ZalriVel.Runtime.VectorUnit.Vu0.Top;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Diagnostics;
+using RecompOne.Runtime.Bindings;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Mmio;
+using RecompOne.Runtime.Timing;
+using RecompOne.Runtime.VectorUnit.Scalar;
+using RecompOne.Runtime.VectorUnit.Vu0.Top;
 #nullable enable
 
 namespace Recompiled;

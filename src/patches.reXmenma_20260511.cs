@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled
 {
-    public static class XMenMutantAcademy2
+    public static partial class XMenMutantAcademy2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8004B498(CpuContext c, IMemory m)

@@ -1,0 +1,7 @@
+// Stand-in for the console's geometry coprocessor (GTE).
+namespace RecompOne.Runtime
+{
+    public static class Gte
+    {
+    }
+}
