@@ -6,6 +6,7 @@ using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Sdk;
 
 namespace Recompiled
 {
@@ -34,10 +35,10 @@ namespace Recompiled
                     string value = i + 1 < args.Length ? args[++i] : throw new ArgumentException(Usage);
                     switch (args[i - 1])
                     {
-                        case "--disc": /* handed to the disc stand-in */ break;
-                        case "--card": /* handed to the memory card stand-in */ break;
+                        case "--disc": LibCd.DiscImage = File.Exists(value) ? value : throw new FileNotFoundException($"no disc image {value}"); break;
+                        case "--card": RecompOne.Runtime.Kernel.KernelTables.CardFolder = value; break;
                         case "--overlay": Dispatcher.Load(value); break;
-                        case "--frames": /* handed to the VSync stand-in */ break;
+                        case "--frames": LibEtc.FrameLimit = uint.TryParse(value, out uint frames) ? frames : throw new ArgumentException(Usage); break;
                         default: throw new ArgumentException(Usage);
                     }
                 }
@@ -59,6 +60,12 @@ namespace Recompiled
             Dispatcher.Register(typeof(XMenMutantAcademy2));
             Dispatcher.ClearOverlays();
             CallRing.Clear();
+            RecompOne.Runtime.Kernel.KernelTables.Reset();
+            LibCd.Reset();
+            LibCdStream.Reset();
+            LibGpu.Reset();
+            LibPad.Reset();
+            LibEtc.Reset();
             c = new CpuContext();
             return new PsxMemory();
         }

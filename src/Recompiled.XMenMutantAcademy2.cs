@@ -6,6 +6,59 @@ namespace Recompiled;
 public static partial class XMenMutantAcademy2
 {
     /// <summary>
+    /// Case 0x801D725C of the option screen's table, worked out from the same case written inline
+    /// in func_801D710C (XMenMutantAcademy2.70.cs): prompt 64, or prompt 65 once when the byte at
+    /// S1+21 is 1 and 0xB8C is set (as in call_801D7334). The pass itself is call_801D72C0's.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public static void call_801D725C(CpuContext c, IMemory m)
+    {
+        CallRing.Enter(0x801D725C);
+        c.V1 = (uint)(sbyte)m.ReadU8(c.S1 + 21u);
+        c.V0 = 1u;
+        c.A0 = 0x80200000u;
+        bool pending = false;
+        if (c.V1 == c.V0)
+        {
+            c.S0 = 0x801E0000u;
+            c.V0 = m.ReadU32(c.S0 + 0xB8Cu);
+            pending = c.V0 != 0u;
+        }
+        c.A0 = c.A0 - 0x70B8u;
+        if (pending)
+        {
+            ShowPromptAndClearPending(c, m);
+        }
+        else
+        {
+            c.A1 = 0x801E0000u;
+            c.A1 = c.A1 + 0xB78u;
+            c.A2 = 64u;
+            c.RA = 0x801D7298u; func_801D7C4C(c, m);
+            c.V1 = 0x801E0000u;
+        }
+        OptionScreenPass(c, m);
+    }
+
+    /// <summary>
+    /// Case 0x801D72A0 of the option screen's table, worked out from the same case written inline
+    /// in func_801D710C (XMenMutantAcademy2.70.cs): prompt 63, then call_801D72C0's pass.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public static void call_801D72A0(CpuContext c, IMemory m)
+    {
+        CallRing.Enter(0x801D72A0);
+        c.A0 = 0x80200000u;
+        c.A0 = c.A0 - 0x70B8u;
+        c.A1 = 0x801E0000u;
+        c.A1 = c.A1 + 0xB78u;
+        c.A2 = 63u;
+        c.RA = 0x801D72B8u; func_801D7C4C(c, m);
+        c.V1 = 0x801E0000u;
+        OptionScreenPass(c, m);
+    }
+
+    /// <summary>
     /// One pass of the option screen. It counts down 0x96C, flips a side's choice on bits 0x8000 or
     /// 0x2000 of S2, and applies or resets the choices on bit 0x40. It then draws the bar and both
     /// markers. call_801D72F4 repeats this body, so a change here belongs there too.
@@ -28,8 +81,16 @@ public static partial class XMenMutantAcademy2
         c.V0 = 0x801E0000u;
         m.WriteU32(c.V0 + 0xB88u, 0u);
         c.RA = 0x801D72ECu; func_801D7C4C(c, m);
-
         c.V1 = 0x801E0000u;
+        OptionScreenPass(c, m);
+    }
+
+    /// <summary>
+    /// The pass of call_801D72C0 after its prompt, with V1 = 0x801E0000; call_801D725C and
+    /// call_801D72A0 run it after theirs.
+    /// </summary>
+    static void OptionScreenPass(CpuContext c, IMemory m)
+    {
         // The decrement is unsigned, so the clear runs only on the step from 1 to 0. A counter
         // already at 0 wraps to 0xFFFFFFFF and stays nonzero.
         c.V0 = m.ReadU32(c.V1 + 0x96Cu) - 1u;

@@ -35,7 +35,7 @@ namespace Recompiled
             c.A1 = 0;
             c.RA = 2148611680u; //Stub RA
             
-            _ = func_80010D3C(c, m);
+            func_80010D3C(c, m);
             c.V1 = 2148204544u;
             c.V1 = c.V1 - 3352;
             c.A0 = c.S4 << 6;
@@ -48,7 +48,7 @@ namespace Recompiled
             m.WriteU16(c.S1 + 2, (ushort)(c.V0));
             c.RA = 2148611720u; //Stub RA
             
-            _ = func_8006D58C(c, m);
+            func_8006D58C(c, m);
             c.V0 = 2148204544u;
             c.A1 = c.V0 - 11472;
             // The shifts multiply S0 by 7, 28, 27, 405 and finally 1620, the fighter record
@@ -100,7 +100,7 @@ namespace Recompiled
             c.A3 = 0;
             c.RA = 2148611872u; //Stub RA
             
-            _ = func_8007FB10(c, m);
+            func_8007FB10(c, m);
             // The owner angle is kept to 12 bits; 0..2048 takes the mirrored branch and 2049..4095
             // the plain one.
             c.V0 = (uint)m.ReadU16(c.S0 + 16);
@@ -170,7 +170,7 @@ namespace Recompiled
             m.WriteU16(c.A0 + 12, (ushort)(c.V1));
             c.RA = 2148612040u; //Stub RA
             
-            _ = func_8006D400(c, m);
+            func_8006D400(c, m);
             c.RA = m.ReadU32(c.SP + 124);
             c.FP = m.ReadU32(c.SP + 120);
             c.S7 = m.ReadU32(c.SP + 116);

@@ -37,7 +37,7 @@ namespace Recompiled
             c.A1 = 0;
             c.RA = 2148611680u; //Stub RA
             
-            _ = func_80010D3C(c, m);
+            func_80010D3C(c, m);
             c.V1 = 2148204544u;
             c.V1 = c.V1 - 3352;
             c.A0 = c.S4 << 6;
@@ -50,7 +50,7 @@ namespace Recompiled
             m.WriteU16(c.S1 + 2, (ushort)(c.V0));
             c.RA = 2148611720u; //Stub RA
             
-            _ = func_8006D58C(c, m);
+            func_8006D58C(c, m);
             c.V0 = 2148204544u;
             c.A1 = c.V0 - 11472;
             // The multiplier is built in steps of 7, 28, 27, 405 and 1620, so S0 = 2 gives base -
@@ -102,7 +102,7 @@ namespace Recompiled
             c.A3 = 0;
             c.RA = 2148611872u; //Stub RA
             
-            _ = func_8007FB10(c, m);
+            func_8007FB10(c, m);
             c.V0 = (uint)m.ReadU16(c.S0 + 16);
             c.V0 = c.V0 & 4095;
             // Only 2049..4095 of the 12-bit owner angle keeps the unmirrored setup.
@@ -170,7 +170,7 @@ namespace Recompiled
             m.WriteU16(c.A0 + 12, (ushort)(c.V1));
             c.RA = 2148612040u; //Stub RA
             
-            _ = func_8006D400(c, m);
+            func_8006D400(c, m);
             // These loads end a frame this routine did not open, reloading saved registers from
             // SP+88..124 and releasing 128 bytes.
             c.RA = m.ReadU32(c.SP + 124);

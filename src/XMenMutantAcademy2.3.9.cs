@@ -34,7 +34,7 @@ namespace Recompiled
             c.A1 = 0;
             c.RA = 2148611680u; //Stub RA
             
-            _ = func_80010D3C(c, m);
+            func_80010D3C(c, m);
             c.V1 = 2148204544u;
             c.V1 = c.V1 - 3352;
             c.A0 = c.S4 << 6;
@@ -47,7 +47,7 @@ namespace Recompiled
             m.WriteU16(c.S1 + 2, (ushort)(c.V0));
             c.RA = 2148611720u; //Stub RA
             
-            _ = func_8006D58C(c, m);
+            func_8006D58C(c, m);
             c.V0 = 2148204544u;
             c.A1 = c.V0 - 11472;
             // S0 becomes base - 11472 + S0*1620, with the shifts multiplying by 7, 28, 27, 405 and
@@ -100,7 +100,7 @@ namespace Recompiled
             c.A3 = 0;
             c.RA = 2148611872u; //Stub RA
             
-            _ = func_8007FB10(c, m);
+            func_8007FB10(c, m);
             c.V0 = (uint)m.ReadU16(c.S0 + 16);
             // Owner angles 0..2048 take the mirrored branch after masking to 12 bits.
             c.V0 = c.V0 & 4095;
@@ -169,7 +169,7 @@ namespace Recompiled
             m.WriteU16(c.A0 + 12, (ushort)(c.V1));
             c.RA = 2148612040u; //Stub RA
             
-            _ = func_8006D400(c, m);
+            func_8006D400(c, m);
             // The saved registers at SP+88..124 are reloaded and the 128-byte frame released,
             // although this routine never allocated it.
             c.RA = m.ReadU32(c.SP + 124);

@@ -93,6 +93,17 @@ namespace Recompiled
         }
 
         /// <summary>
+        /// The second return of the setjmp in ptr_8008C2F0: the kernel leaves each interrupt here,
+        /// through the jump buffer given to HookEntryInt, with V0 = 1, which runs the handler.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ptr_8008C358(CpuContext c, IMemory m) { CallRing.Enter(2148057944u);
+            if (c.V0 != 0u) {
+                c.RA = 2148057960u; func_8008C3C8(c, m);
+            }
+        }
+
+        /// <summary>
         /// Interrupt handler. It runs the callbacks for pending sources until none remain, then
         /// returns through ReturnFromException. The in-handler flag at state+2 is set on entry and
         /// cleared at the end.

@@ -92,7 +92,7 @@ namespace Recompiled
             m.WriteU32(c.SP + 28, c.T0);
             c.RA = 2148612288u; //Stub RA
             
-            _ = func_80113220(c, m);
+            func_80113220(c, m);
             c.A1 = c.SP + 32;
             c.A3 = c.S1;
             c.A0 = 2148335616u;
@@ -122,7 +122,7 @@ namespace Recompiled
             c.A0 = c.V1 + c.A0;
             c.RA = 2148612388u; //Stub RA
             
-            _ = func_8007FB10(c, m);
+            func_8007FB10(c, m);
             // Fields +8, +10 and +12 are overwritten from the buffer each frame, so earlier moves
             // do not carry over.
             c.V0 = (uint)m.ReadU16(c.SP + 40);

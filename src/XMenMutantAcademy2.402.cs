@@ -49,7 +49,7 @@ public static partial class XMenMutantAcademy2
     {
         // Inside a critical section, opens eight events with mode 0x1000. Four use class
         // 0xF4000001 and four use 0xF0000011, each with specs 4, 0x8000, 0x100 and 0x2000, and A3
-        // runs from 0x80080788 to 0x80080814 in steps of 0x14. Handles go to the words 0x80106598
+        // runs from 0x80090788 to 0x80090814 in steps of 0x14. Handles go to the words 0x80106598
         // to 0x801065B4. All are enabled and the flags cleared before the section is left.
         CallRing.Enter(0x80090828u);
         /* 80090828: addiu $sp,$sp,-0x18 */
@@ -64,7 +64,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = c.A0 | 0x1u;
         c.A1 = 0x4u /* 4 */;
         c.A2 = 0x1000u /* 4096 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x788u;
         // S0 keeps the EnterCriticalSection result across the calls below, which is why S0 is
         // saved in the frame.
@@ -74,7 +74,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = 0xf4000000u /* 4093640704 */;
         c.A0 = c.A0 | 0x1u;
         c.A1 = 0x8000u /* 32768 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x79Cu;
         c.At = 0x80100000u /* 2148532224 */;
         // V0 still holds the handle from the previous OpenEvent. It must be stored before the next
@@ -86,7 +86,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = 0xf4000000u /* 4093640704 */;
         c.A0 = c.A0 | 0x1u;
         c.A1 = 0x100u /* 256 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x7B0u;
         c.At = 0x80100000u /* 2148532224 */;
         m.WriteU32(c.At + 0x659Cu, c.V0);
@@ -96,7 +96,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = 0xf4000000u /* 4093640704 */;
         c.A0 = c.A0 | 0x1u;
         c.A1 = 0x2000u /* 8192 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x7C4u;
         c.At = 0x80100000u /* 2148532224 */;
         m.WriteU32(c.At + 0x65A0u, c.V0);
@@ -106,7 +106,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = 0xf0000000u /* 4026531840 */;
         c.A0 = c.A0 | 0x11u;
         c.A1 = 0x4u /* 4 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x7D8u;
         c.At = 0x80100000u /* 2148532224 */;
         m.WriteU32(c.At + 0x65A4u, c.V0);
@@ -116,7 +116,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = 0xf0000000u /* 4026531840 */;
         c.A0 = c.A0 | 0x11u;
         c.A1 = 0x8000u /* 32768 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x7ECu;
         c.At = 0x80100000u /* 2148532224 */;
         m.WriteU32(c.At + 0x65A8u, c.V0);
@@ -126,7 +126,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = 0xf0000000u /* 4026531840 */;
         c.A0 = c.A0 | 0x11u;
         c.A1 = 0x100u /* 256 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x800u;
         c.At = 0x80100000u /* 2148532224 */;
         m.WriteU32(c.At + 0x65ACu, c.V0);
@@ -136,7 +136,7 @@ public static partial class XMenMutantAcademy2
         c.A0 = 0xf0000000u /* 4026531840 */;
         c.A0 = c.A0 | 0x11u;
         c.A1 = 0x2000u /* 8192 */;
-        c.A3 = 0x80080000u /* 2148073472 */;
+        c.A3 = 0x80090000u /* 2148139008 */;
         c.A3 = c.A3 + 0x814u;
         c.At = 0x80100000u /* 2148532224 */;
         m.WriteU32(c.At + 0x65B0u, c.V0);

@@ -118,14 +118,14 @@ namespace Recompiled
             m.WriteU32(c.SP + 28, c.T0);
             c.RA = 2148612724u; //Stub RA
             
-            _ = func_80113220(c, m);
+            func_80113220(c, m);
             do
             {
             // S3 is 1..5 at the test, so the body runs exactly five times.
             c.S3 = c.S3 + 1;
             c.RA = 2148612732u; //Stub RA
             
-            _ = func_8003246C(c, m);
+            func_8003246C(c, m);
             c.S1 = (uint)(short)m.ReadU16(c.S2 + 8);
             // The low 7 bits minus 64 give an offset of -64..63 around the slot's +8; +10 and +12
             // get the same treatment.
@@ -135,7 +135,7 @@ namespace Recompiled
             c.S1 = c.S1 - 64;
             c.RA = 2148612752u; //Stub RA
             
-            _ = func_8003246C(c, m);
+            func_8003246C(c, m);
             c.S0 = (uint)(short)m.ReadU16(c.S2 + 10);
             c.V0 = c.V0 & 127;
             c.S0 = c.S0 + c.V0;
@@ -143,7 +143,7 @@ namespace Recompiled
             c.S0 = c.S0 - 64;
             c.RA = 2148612772u; //Stub RA
             
-            _ = func_8003246C(c, m);
+            func_8003246C(c, m);
             c.A0 = c.S1;
             c.A1 = c.S0;
             // A3 = 150 and stack arguments 64 and 120 are fixed for every call.

@@ -15,7 +15,7 @@ public static partial class XMenMutantAcademy2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8010B8C0(CpuContext c, IMemory m)
     {
-        Prologue(0x8010B8C0u, 40);
+        Prologue(c, 0x8010B8C0u, 40);
         WriteU32(m, c.SP + 0x18u, c.S0);
         c.S0 = c.A0;
         c.A0 = 0x800B0000u;
@@ -215,7 +215,7 @@ public static partial class XMenMutantAcademy2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8010BAD0(CpuContext c, IMemory m)
     {
-        Prologue(0x8010BAD0u, 136);
+        Prologue(c, 0x8010BAD0u, 136);
         WriteU32(m, c.SP + 0x74u, c.S3);
         c.S3 = c.A0;
         c.A0 = 0x800B0000u;
@@ -543,7 +543,7 @@ public static partial class XMenMutantAcademy2
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8010BE68(CpuContext c, IMemory m)
     {
-        Prologue(0x8010BE68u, 112);
+        Prologue(c, 0x8010BE68u, 112);
         WriteU32(m, c.SP + 0x5Cu, c.S1);
         c.S1 = c.A0;
         c.A0 = 0x800B0000u;

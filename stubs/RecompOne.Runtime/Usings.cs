@@ -13,7 +13,6 @@ namespace RecompOne.Relocations
 namespace RecompOne.Runtime
 {
     public static class CodegenHelpers { }
-    public static class HintIntrinsics { }
     public static class HostApi { }
     public static class MipsScalar { }
     public static class RecompilerIntrinsics { }
@@ -79,7 +78,6 @@ namespace RecompOne.Runtime.Gen { static class Namespace { } }
 namespace RecompOne.Runtime.Glue { static class Namespace { } }
 namespace RecompOne.Runtime.Helpers
 {
-    public static class CpuArithmetic { }
     public static class Float { }
     public static class Floating { }
     public static class Helpers { }
@@ -106,7 +104,6 @@ namespace RecompOne.Runtime.Interrupts { static class Namespace { } }
 namespace RecompOne.Runtime.Intrinsics
 {
     public static class MipsIntrinsics { }
-    public static class RI { }
 }
 namespace RecompOne.Runtime.Io { static class Namespace { } }
 namespace RecompOne.Runtime.Jumps { static class Namespace { } }
@@ -240,7 +237,4 @@ namespace RecompOne.Runtime.Diagnostics
 {
     public static class Debug { }
 }
-namespace RecompOne.Runtime.Memory
-{
-    public static class BinaryPrimitives { }
-}
+namespace RecompOne.Runtime.Memory.BinaryPrimitives { static class Namespace { } }
