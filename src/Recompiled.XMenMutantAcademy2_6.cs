@@ -666,111 +666,14 @@ namespace Recompiled
 
 
         /// <summary>
-        /// Per-frame step for fighter A0 (an index, not a pointer). A record word of 0x46E at +52
-        /// with 4 at +48 runs the effect calls; any other word runs func_800644F0 when the halfword
-        /// at +1030 is 22. Worked out from func_801149B4, the same code loaded 0x9000 higher
-        /// (ptr_80108D1C calls this one as ptr_80111D1C calls that one); only the return
-        /// addresses differ.
+        /// Per-frame step for fighter A0 (an index, not a pointer), worked out from its caller
+        /// ptr_80108D1C: the same code as func_801149B4, loaded 0x9000 lower (ptr_80108D1C calls this
+        /// one as ptr_80111D1C calls that one). Only the return addresses it passes differ.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8010B9B4(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)
         {RecompOne.Runtime.Diagnostics.CallRing.Enter(0x8010B9B4u);
-            c.SP = c.SP - 56;
-            m.WriteU32(c.SP + 44, c.S1);
-            c.S1 = c.A0;
-            c.A0 = 0x800B0000;
-            c.A0 = c.A0 - 11472;
-            c.V1 = c.S1 + 1;
-            c.V0 = c.V1 << 3;
-            c.V0 = c.V0 - c.V1;
-            c.V0 = c.V0 << 2;
-            c.V0 = c.V0 - c.V1;
-            c.V1 = c.V0 << 4;
-            c.V1 = c.V1 - c.V0;
-            c.V1 = c.V1 << 2;
-            c.A0 = c.V1 + c.A0;
-            m.WriteU32(c.SP + 48, c.RA);
-            m.WriteU32(c.SP + 40, c.S0);
-            c.V1 = m.ReadU32(c.A0 + 52);
-            c.V0 = 0x46E;
-            if (c.V1 == c.V0)
-            {
-                c.V0 = 22;
-                c.V1 = m.ReadU32(c.A0 + 48);
-                c.V0 = 4;
-                if (c.V1 == c.V0)
-                {
-                    c.A0 = c.S1;
-                    c.RA = 0x8010BA1C;
-                    func_80064470(c, m);
-                    c.S0 = c.V0;
-                    c.A0 = c.S0;
-                    c.A1 = c.S1;
-                    c.A2 = 20;
-                    c.RA = 0x8010BA30;
-                    func_80064538(c, m);
-                    c.A0 = c.S0;
-                    c.A1 = c.S1;
-                    c.A2 = 15;
-                    c.RA = 0x8010BA40;
-                    func_80064588(c, m);
-                    c.A0 = c.S0;
-                    c.A1 = c.S1;
-                    c.A2 = 2;
-                    c.RA = 0x8010BA50;
-                    func_800645E8(c, m);
-                    c.A0 = c.S0;
-                    c.A1 = c.S1;
-                    c.A2 = 2;
-                    c.RA = 0x8010BA60;
-                    func_80064638(c, m);
-                    c.A0 = c.S0;
-                    c.A1 = c.S1;
-                    c.A2 = 20;
-                    c.RA = 0x8010BA70;
-                    func_80064688(c, m);
-                    c.A0 = c.S0;
-                    c.A1 = c.S1;
-                    c.A2 = 47;
-                    c.A3 = 97;
-                    c.V0 = 177;
-                    m.WriteU32(c.SP + 16, c.V0);
-                    m.WriteU32(c.SP + 20, 0);
-                    m.WriteU32(c.SP + 24, 0);
-                    m.WriteU32(c.SP + 28, 0);
-                    c.RA = 0x8010BA98;
-                    func_800646D8(c, m);
-                    c.A0 = c.S0;
-                    c.A1 = c.S1;
-                    c.A2 = 33;
-                    c.A3 = 0;
-                    c.V0 = 36;
-                    m.WriteU32(c.SP + 24, c.V0);
-                    c.V0 = 0xFFFFFF38;
-                    m.WriteU32(c.SP + 16, 0);
-                    m.WriteU32(c.SP + 20, 0);
-                    m.WriteU32(c.SP + 28, c.V0);
-                    m.WriteU32(c.SP + 32, 0);
-                    m.WriteU32(c.SP + 36, 0);
-                    c.RA = 0x8010BACC;
-                    func_800647EC(c, m);
-                }
-            }
-            else
-            {
-                c.V0 = 22;
-                c.V1 = (uint)(short)m.ReadU16(c.A0 + 1030);
-                if (c.V1 == c.V0)
-                {
-                    c.A0 = c.S1;
-                    c.RA = 0x8010BAEC;
-                    func_800644F0(c, m);
-                }
-            }
-            c.RA = m.ReadU32(c.SP + 48);
-            c.S1 = m.ReadU32(c.SP + 44);
-            c.S0 = m.ReadU32(c.SP + 40);
-            c.SP = c.SP + 56;
+            func_801149B4(c, m);
         }
 
 
