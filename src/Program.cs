@@ -5,6 +5,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Exceptions;
+using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Sdk;
 
@@ -36,7 +37,7 @@ namespace Recompiled
                     switch (args[i - 1])
                     {
                         case "--disc": LibCd.DiscImage = File.Exists(value) ? value : throw new FileNotFoundException($"no disc image {value}"); break;
-                        case "--card": RecompOne.Runtime.Kernel.KernelTables.CardFolder = value; break;
+                        case "--card": KernelTables.CardFolder = value; break;
                         case "--overlay": Dispatcher.Load(value); break;
                         case "--frames": LibEtc.FrameLimit = uint.TryParse(value, out uint frames) ? frames : throw new ArgumentException(Usage); break;
                         default: throw new ArgumentException(Usage);
@@ -54,20 +55,23 @@ namespace Recompiled
             return 0;
         }
 
-        /// <summary>The runtime as the start sets it up: fresh memory and registers, the class registered.</summary>
+        /// <summary>The runtime as the start sets it up: fresh memory and registers, the class registered, the
+        /// stand-ins reset, and the vertical blank coming as time passes.</summary>
         public static PsxMemory Setup(out CpuContext c)
         {
             Dispatcher.Register(typeof(XMenMutantAcademy2));
             Dispatcher.ClearOverlays();
             CallRing.Clear();
-            RecompOne.Runtime.Kernel.KernelTables.Reset();
+            KernelTables.Reset();
             LibCd.Reset();
             LibCdStream.Reset();
             LibGpu.Reset();
             LibPad.Reset();
             LibEtc.Reset();
-            c = new CpuContext();
-            return new PsxMemory();
+            var context = c = new CpuContext();
+            var memory = new PsxMemory();
+            memory.Elapsed = () => LibEtc.Blank(context, memory);
+            return memory;
         }
 
         /// <summary>Copies a PS-X EXE image's text to its address and sets GP and SP from its header.</summary>

@@ -61,6 +61,22 @@ namespace RecompOne.Runtime.Memory
         public readonly byte[] Scratchpad = new byte[1024];
         public readonly byte[] Io = new byte[0x2000];
 
+        /// <summary>Run once every so many reads: the console's time passing while the code runs, so that a loop
+        /// that polls memory sees the vertical blank come, as on the console.</summary>
+        public Action Elapsed;
+        const int ReadsPerBlank = 200000;
+        int reads;
+
+        Span<byte> Read(uint address, int size)
+        {
+            if (++reads == ReadsPerBlank)
+            {
+                reads = 0;
+                Elapsed?.Invoke();
+            }
+            return Locate(address, size);
+        }
+
         /// <summary>The array and offset an address falls in; any other address ends the run.</summary>
         Span<byte> Locate(uint address, int size)
         {
@@ -77,9 +93,9 @@ namespace RecompOne.Runtime.Memory
             throw new MemoryAccessException(address);
         }
 
-        public byte ReadU8(uint address) => Locate(address, 1)[0];
-        public ushort ReadU16(uint address) => System.Buffers.Binary.BinaryPrimitives.ReadUInt16LittleEndian(Locate(address, 2));
-        public uint ReadU32(uint address) => System.Buffers.Binary.BinaryPrimitives.ReadUInt32LittleEndian(Locate(address, 4));
+        public byte ReadU8(uint address) => Read(address, 1)[0];
+        public ushort ReadU16(uint address) => System.Buffers.Binary.BinaryPrimitives.ReadUInt16LittleEndian(Read(address, 2));
+        public uint ReadU32(uint address) => System.Buffers.Binary.BinaryPrimitives.ReadUInt32LittleEndian(Read(address, 4));
 
         public uint WriteU8(uint address, uint value)
         {

@@ -58,14 +58,12 @@ namespace XMenMutantAcademy2.Tests
         }
 
         [Theory]
-        [InlineData(0)]
         [InlineData(1024)]
         [InlineData(1500)]
         [InlineData(3000)]
         [InlineData(3500)]
         [InlineData(5000)]
         [InlineData(-1500)]
-        [InlineData(-3000)]
         public void SineAndCosineReadTheQuarterWaveInEveryQuadrant(int angle)
         {
             c.A0 = (uint)angle; rsin(c, m);

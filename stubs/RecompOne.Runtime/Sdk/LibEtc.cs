@@ -13,6 +13,7 @@ namespace RecompOne.Runtime.Sdk
         /// <summary>The vertical blanks since the start.</summary>
         public static uint Frame;
         static uint last;
+        static bool blanking;
         /// <summary>Horizontal lines in a frame: the unit VSync times in.</summary>
         const uint Lines = 263;
 
@@ -34,15 +35,24 @@ namespace RecompOne.Runtime.Sdk
         }
 
         /// <summary>One vertical blank: the pads are read, the kernel runs its interrupt handlers, the CD drive
-        /// moves on, and the GPU's list of packets starts again.</summary>
-        static void Blank(CpuContext c, IMemory m)
+        /// moves on, and the GPU's list of packets starts again. None comes while one is being run.</summary>
+        public static void Blank(CpuContext c, IMemory m)
         {
+            if (blanking) return;
             if (FrameLimit != 0 && Frame >= FrameLimit) throw new RunEnded($"frame limit of {FrameLimit} frames reached");
             Frame++;
-            LibGpu.Packets.Clear();
-            LibPad.Receive(m);
-            KernelTables.VSyncInterrupt(c, m);
-            LibCd.Tick(c, m, Frame);
+            blanking = true;
+            try
+            {
+                LibGpu.Packets.Clear();
+                LibPad.Receive(m);
+                KernelTables.VSyncInterrupt(c, m);
+                LibCd.Tick(c, m, Frame);
+            }
+            finally
+            {
+                blanking = false;
+            }
         }
     }
 }
