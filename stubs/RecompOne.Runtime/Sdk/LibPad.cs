@@ -10,12 +10,11 @@ namespace RecompOne.Runtime.Sdk
         public static ushort Buttons;
         internal static uint Buffer1, Buffer2;
         static bool started;
-        static uint actuators;
 
         public static void Reset()
         {
             Buttons = 0;
-            Buffer1 = Buffer2 = actuators = 0;
+            Buffer1 = Buffer2 = 0;
             started = false;
         }
 
@@ -28,8 +27,8 @@ namespace RecompOne.Runtime.Sdk
         /// <summary>InfoModeCurID (A1 = 1) gives 4, a digital pad; it has no extended id nor actuator table.</summary>
         public static void PadInfoMode(CpuContext c, IMemory m) => c.V0 = Connected(c.A0) && c.A1 == 1 ? 4u : 0u;
 
-        /// <summary>Takes the table that drives the pad's motors (A1); a digital pad has none to drive.</summary>
-        public static void PadSetAct(CpuContext c, IMemory m) => actuators = c.A1;
+        /// <summary>The table that drives the pad's motors (A1): a digital pad has none to drive.</summary>
+        public static void PadSetAct(CpuContext c, IMemory m) { }
 
         /// <summary>Only a pad in the stable state with motors takes an alignment: V0 0 for this one.</summary>
         public static void PadSetActAlign(CpuContext c, IMemory m) => c.V0 = 0;
