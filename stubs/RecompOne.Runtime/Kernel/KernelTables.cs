@@ -76,7 +76,7 @@ namespace RecompOne.Runtime.Kernel
 
         /// <summary>Calls the code at the address (or, with a jump buffer, longjmps to it with V0 = 1) as an
         /// interrupt does: the registers are saved around it and restored after. Returns the code's V0.</summary>
-        static uint Interrupt(CpuContext c, IMemory m, uint address, uint jumpBuffer = 0)
+        internal static uint Interrupt(CpuContext c, IMemory m, uint address, uint jumpBuffer = 0)
         {
             var saved = Array.ConvertAll(Registers, f => f.GetValue(c));
             try

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Memory;
 
 namespace RecompOne.Runtime.Sdk
@@ -96,19 +96,17 @@ namespace RecompOne.Runtime.Sdk
             for (int i = 0; address != 0 && i < count; i++) m.WriteU8(address + (uint)i, bytes[i]);
         }
 
-        /// <summary>Calls a routine of the game as an interrupt does: A0, A1 pointing at the bytes (put below the
-        /// stack), and every register as it was afterwards.</summary>
+        /// <summary>Calls a routine of the game as an interrupt does, with A0 and A1 pointing at the bytes (put below
+        /// the stack); every register is as it was afterwards.</summary>
         internal static void Interrupt(CpuContext c, IMemory m, uint function, uint a0, byte[] bytes = null)
         {
             if (function == 0) return;
-            var fields = typeof(CpuContext).GetFields();
-            var saved = Array.ConvertAll(fields, f => f.GetValue(c));
+            var (sp, oldA0, oldA1) = (c.SP, c.A0, c.A1);
             c.SP -= 16;
             Write(m, c.SP + 8, bytes ?? new byte[0], bytes?.Length ?? 0);
-            c.A0 = a0;
-            c.A1 = c.SP + 8;
-            Dispatcher.Call(c, m, function);
-            for (int i = 0; i < fields.Length; i++) fields[i].SetValue(c, saved[i]);
+            (c.A0, c.A1) = (a0, c.SP + 8);
+            KernelTables.Interrupt(c, m, function);
+            (c.SP, c.A0, c.A1) = (sp, oldA0, oldA1);
         }
 
         /// <summary>Sends command A0 with the parameter bytes at A1; leaves the result bytes at A2 (unless told not to)
