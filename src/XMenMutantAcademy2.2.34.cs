@@ -22,8 +22,8 @@ namespace Recompiled {
             // entry.
             v = 2148022848;
             RecompOne.Runtime.Diagnostics.CallRing.Enter(v);
-            c.V0 = 0x801A0000;
-            // Returns the byte at 0x80198836, zero-extended into V0.
+            c.V0 = 0x800B0000;
+            // Returns the byte at 0x800A8836 (the debug level SetGraphDebug sets), zero-extended into V0.
             c.V0 = (uint)m.ReadU8(c.V0 - 0x77CA);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Diagnostics;
 using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Memory;
@@ -20,18 +21,24 @@ namespace RecompOne.Runtime.Dispatch
             new Dictionary<uint, Dictionary<string, Action<CpuContext, IMemory>>>();
         static readonly Dictionary<string, string> Loaded = new Dictionary<string, string>();
 
-        /// <summary>Maps every function of the class named after its address; overlay variants by their suffix.</summary>
+        /// <summary>Maps every function of the class named after its address, overlay variants by their suffix, and
+        /// every other function at the address it enters (its first CallRing.Enter).</summary>
         public static void Register(Type type)
         {
             foreach (var method in type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
             {
                 var match = FunctionName.Match(method.Name);
                 var parameters = method.GetParameters();
-                if (!match.Success || method.ReturnType != typeof(void) || parameters.Length != 2 ||
+                if (method.ReturnType != typeof(void) || parameters.Length != 2 ||
                     parameters[0].ParameterType != typeof(CpuContext) || parameters[1].ParameterType != typeof(IMemory))
                     continue;
-                uint address = Convert.ToUInt32(match.Groups[1].Value, 16);
                 var function = method.CreateDelegate<Action<CpuContext, IMemory>>();
+                if (!match.Success)
+                {
+                    if (Entered(method) is uint entry) Functions.TryAdd(entry, function);
+                    continue;
+                }
+                uint address = Convert.ToUInt32(match.Groups[1].Value, 16);
                 if (!match.Groups[2].Success)
                     Functions[address] = function;
                 else if (Variants.TryGetValue(address, out var variants))
@@ -39,6 +46,22 @@ namespace RecompOne.Runtime.Dispatch
                 else
                     Variants[address] = new Dictionary<string, Action<CpuContext, IMemory>> { [match.Groups[2].Value] = function };
             }
+        }
+
+        /// <summary>The address a function enters: the constant loaded just before its first call to CallRing.Enter.</summary>
+        static uint? Entered(MethodInfo method)
+        {
+            byte[] il = method.GetMethodBody()?.GetILAsByteArray() ?? Array.Empty<byte>();
+            for (int i = 0; i + 10 <= il.Length; i++)
+            {
+                if (il[i] != 0x20 || il[i + 5] != 0x28 || il[i + 9] != 0x0A) continue; // ldc.i4 address; call (a member of another assembly)
+                MethodBase called;
+                try { called = method.Module.ResolveMethod(BitConverter.ToInt32(il, i + 6)); }
+                catch (ArgumentException) { continue; } // operand bytes that only look like the two instructions
+                if (called.DeclaringType == typeof(CallRing) && called.Name == nameof(CallRing.Enter))
+                    return (uint)BitConverter.ToInt32(il, i + 1);
+            }
+            return null;
         }
 
         /// <summary>The region an overlay's code goes into: the first fighter's, the second's, or the menu code's.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the recompiler's runtime and the console's memory: 2 MiB of RAM with its mirrors, the
-// scratchpad and the I/O registers (kept as plain registers). Little-endian.
+// scratchpad and the I/O registers (kept as plain registers, but for root counter 1 and the DMA
+// channels' ends). Little-endian.
 using System;
 
 namespace RecompOne.Runtime.Memory
@@ -64,17 +65,54 @@ namespace RecompOne.Runtime.Memory
         /// <summary>Run once every so many reads: the console's time passing while the code runs, so that a loop
         /// that polls memory sees the vertical blank come, as on the console.</summary>
         public Action Elapsed;
-        const int ReadsPerBlank = 200000;
-        int reads;
+        const int ReadsPerBlank = 200000, ReadsPerLine = ReadsPerBlank / 263;
+        int reads, lineReads;
 
         Span<byte> Read(uint address, int size)
         {
+            if (++lineReads == ReadsPerLine)
+            {
+                lineReads = 0;
+                CountLine();
+            }
             if (++reads == ReadsPerBlank)
             {
                 reads = 0;
                 Elapsed?.Invoke();
             }
             return Locate(address, size);
+        }
+
+        ref uint Io32(int offset) => ref System.Runtime.InteropServices.MemoryMarshal.AsRef<uint>(Io.AsSpan(offset, 4));
+
+        /// <summary>Root counter 1 (value at 0x1F801110, mode +4, target +8) counts the horizontal lines as they go by;
+        /// with mode bit 3 it goes back to 0 after reaching its target.</summary>
+        void CountLine()
+        {
+            uint value = Io32(0x110) & 0xFFFF;
+            Io32(0x110) = (Io32(0x114) & 8) != 0 && value >= (Io32(0x118) & 0xFFFF) ? 0 : (value + 1) & 0xFFFF;
+        }
+
+        /// <summary>The DMA interrupt register (0x1F8010F4) with its bit 31 worked out as the console does: set on a
+        /// bus error (bit 15), or when the master enable (bit 23) is on and an enabled channel (bits 16-22) has its
+        /// flag (bits 24-30) set.</summary>
+        static uint WithMasterFlag(uint dicr) =>
+            (dicr & 0x7FFFFFFF) | ((dicr & 0x8000) != 0 || ((dicr & 0x800000) != 0 && (dicr >> 16 & dicr >> 24 & 0x7F) != 0) ? 0x80000000 : 0);
+
+        /// <summary>The DMA transfers started (bit 24 of a channel's control register) finish: each clears that bit
+        /// and, when its interrupt is enabled, sets its flag; the DMA interrupt (3) is raised when bit 31 comes on.
+        /// No data moves.</summary>
+        public void FinishTransfers()
+        {
+            uint dicr = Io32(0xF4);
+            for (int n = 0; n < 7; n++)
+                if ((Io32(0x88 + 16 * n) & 0x01000000) != 0)
+                {
+                    Io32(0x88 + 16 * n) &= ~0x01000000u;
+                    dicr |= dicr << 8 & 0x01000000u << n;
+                }
+            Io32(0xF4) = WithMasterFlag(dicr);
+            if ((Io32(0xF4) & ~dicr & 0x80000000) != 0) Io32(0x70) |= 8;
         }
 
         /// <summary>The array and offset an address falls in; any other address ends the run.</summary>
@@ -111,6 +149,9 @@ namespace RecompOne.Runtime.Memory
 
         public uint WriteU32(uint address, uint value)
         {
+            // A 1 written to a flag of the DMA interrupt register clears it; a 0 leaves it.
+            if ((address & 0x1FFFFFFF) == 0x1F8010F4)
+                value = WithMasterFlag(value & 0x00FFFFFF | Io32(0xF4) & ~value & 0x7F000000);
             System.Buffers.Binary.BinaryPrimitives.WriteUInt32LittleEndian(Locate(address, 4), value);
             return value;
         }

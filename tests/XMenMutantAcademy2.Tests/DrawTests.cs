@@ -69,6 +69,15 @@ namespace XMenMutantAcademy2.Tests
         }
 
         [Fact]
+        public void TheDebugLevelSetIsTheOneTheDrawRoutinesRead()
+        {
+            c.A0 = 2;
+            SetGraphDebug(c, m);
+            GetGraphDebug(c, m);
+            Assert.Equal(2u, c.V0);
+        }
+
+        [Fact]
         public void TheEnvironmentIsPutAndLoadImagePutsThePixelsIntoVram()
         {
             // SetDefDrawEnv(env, x, y, w, h): the height is the fifth argument, on the stack.

@@ -65,6 +65,16 @@ namespace XMenMutantAcademy2.Tests
             Assert.Equal((sp, s0), (c.SP, c.S0));
         }
 
+        [Fact]
+        public void RootCounterOneCountsTheLinesWithinAFrameAndWrapsAtItsTarget()
+        {
+            m.WriteU32(0x800A2848, 0x1F801100); // the executable's data: where the root counters are
+            Call(SetRCnt, 0xF2000001, 100, 0x1000);
+            uint top = Call(GetRCnt, 0xF2000001), count = top;
+            for (int i = 0; i < 100000 && (count = Call(GetRCnt, 0xF2000001)) >= top; i++) top = count;
+            Assert.Equal((100u, 0u, 0u), (top, count, LibEtc.Frame));
+        }
+
         [Theory]
         [InlineData(false, false, 0x2000u)]
         [InlineData(true, true, 0x2000u)]

@@ -2,6 +2,7 @@ using System;
 using Recompiled;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Sdk;
 using Xunit;
 using static Recompiled.XMenMutantAcademy2;
 
@@ -23,6 +24,7 @@ namespace XMenMutantAcademy2.Tests
             // and the pitch tables (2^(n/12) for the 12 semitones, 2^(f/1536) for the 128 fine steps, 0x8000 = 1).
             m.WriteU32(0x800AA0CC, Spu);
             m.WriteU32(0x800AA0DC, 0x1F8010F0);
+            for (uint i = 0; i < 3; i++) m.WriteU32(0x800AA0D0 + 4 * i, 0x1F8010C0 + 4 * i); // channel 4's address, size, control
             KernelTests.InterruptData(m);
             for (int i = 0; i < 12; i++) m.WriteU16(0x800AA13C + 2 * (uint)i, (uint)Math.Round(0x8000 * Math.Pow(2, i / 12.0)));
             for (int i = 0; i < 128; i++) m.WriteU16(0x800AA154 + 2 * (uint)i, (uint)Math.Round(0x8000 * Math.Pow(2, i / 1536.0)));
@@ -48,6 +50,24 @@ namespace XMenMutantAcademy2.Tests
             Assert.Equal((0x0020, 0x81), (m.ReadU16(Spu + 0x188), m.ReadU16(Spu + 0x18A)));
             Call(SpuSetKey, 0, 0x1000001);
             Assert.Equal((0x0001, 0), (m.ReadU16(Spu + 0x18C), m.ReadU16(Spu + 0x18E)));
+        }
+
+        [Fact]
+        public void ASampleUploadFinishesThroughTheDmaCallbackWithinAFrame()
+        {
+            const uint Block = 0x80100000;
+            Call(ResetCallback);
+            Call(SpuInit);
+            // The free sound memory as the game's init leaves it; a sample block with its size and rate (stored
+            // byte-reversed) at +0xC and +0x10, its data from +0x30.
+            m.WriteU32(c.GP + 0x6B4, 0x1010);
+            m.WriteU32(c.GP + 0x6B8, 0x7EFF0);
+            m.WriteU32(Block + 0xC, 0x00010000);
+            m.WriteU32(Block + 0x10, 0x44AC0000);
+            uint frame = LibEtc.Frame;
+            Call(func_800668F8, Block, 0);
+            Assert.Equal(1u, LibEtc.Frame - frame);
+            Assert.Equal(1u, Call(SpuIsTransferCompleted, 0));
         }
 
         [Theory]
