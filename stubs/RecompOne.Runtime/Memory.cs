@@ -62,25 +62,26 @@ namespace RecompOne.Runtime.Memory
         public readonly byte[] Scratchpad = new byte[1024];
         public readonly byte[] Io = new byte[0x2000];
 
-        /// <summary>Run once every so many reads: the console's time passing while the code runs, so that a loop
-        /// that polls memory sees the vertical blank come, as on the console.</summary>
+        /// <summary>Run when a frame's worth of reads has gone by since EndFrame: the console's time passing while the
+        /// code runs, so that a loop that polls memory sees the vertical blank come, as on the console.</summary>
         public Action Elapsed;
-        const int ReadsPerBlank = 200000, ReadsPerLine = ReadsPerBlank / 263;
-        int reads, lineReads;
+        const int ReadsPerBlank = 200000, Lines = 263, ReadsPerLine = ReadsPerBlank / Lines;
+        int reads;
 
         Span<byte> Read(uint address, int size)
         {
-            if (++lineReads == ReadsPerLine)
-            {
-                lineReads = 0;
-                CountLine();
-            }
-            if (++reads == ReadsPerBlank)
-            {
-                reads = 0;
-                Elapsed?.Invoke();
-            }
+            if (++reads % ReadsPerLine == 0) CountLine();
+            if (reads >= ReadsPerBlank) Elapsed?.Invoke();
             return Locate(address, size);
+        }
+
+        /// <summary>The rest of the frame goes by (the vertical blank comes, or VSync waits for it): root counter 1
+        /// counts its remaining lines, and the DMA transfers started finish.</summary>
+        public void EndFrame()
+        {
+            for (int line = reads / ReadsPerLine; line < Lines; line++) CountLine();
+            reads = 0;
+            FinishTransfers();
         }
 
         ref uint Io32(int offset) => ref System.Runtime.InteropServices.MemoryMarshal.AsRef<uint>(Io.AsSpan(offset, 4));
@@ -102,7 +103,7 @@ namespace RecompOne.Runtime.Memory
         /// <summary>The DMA transfers started (bit 24 of a channel's control register) finish: each clears that bit
         /// and, when its interrupt is enabled, sets its flag; the DMA interrupt (3) is raised when bit 31 comes on.
         /// No data moves.</summary>
-        public void FinishTransfers()
+        void FinishTransfers()
         {
             uint dicr = Io32(0xF4);
             for (int n = 0; n < 7; n++)

@@ -66,13 +66,15 @@ namespace XMenMutantAcademy2.Tests
         }
 
         [Fact]
-        public void RootCounterOneCountsTheLinesWithinAFrameAndWrapsAtItsTarget()
+        public void RootCounterOneCountsTheLinesWithinAFrameAndAcrossAVSyncAndWrapsAtItsTarget()
         {
             m.WriteU32(0x800A2848, 0x1F801100); // the executable's data: where the root counters are
             Call(SetRCnt, 0xF2000001, 100, 0x1000);
             uint top = Call(GetRCnt, 0xF2000001), count = top;
             for (int i = 0; i < 100000 && (count = Call(GetRCnt, 0xF2000001)) >= top; i++) top = count;
             Assert.Equal((100u, 0u, 0u), (top, count, LibEtc.Frame));
+            Call(LibEtc.VSync);
+            Assert.NotEqual(0u, Call(GetRCnt, 0xF2000001));
         }
 
         [Theory]

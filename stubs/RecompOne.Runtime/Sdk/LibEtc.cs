@@ -34,7 +34,7 @@ namespace RecompOne.Runtime.Sdk
             if (mode != 1) last = Frame;
         }
 
-        /// <summary>One vertical blank: the pads are read, DMA transfers finish, the kernel runs its interrupt handlers, the CD drive
+        /// <summary>One vertical blank: the pads are read, the frame's time runs out, the kernel runs its interrupt handlers, the CD drive
         /// moves on, and the GPU's list of packets starts again. None comes while one is being run.</summary>
         public static void Blank(CpuContext c, IMemory m)
         {
@@ -46,7 +46,7 @@ namespace RecompOne.Runtime.Sdk
             {
                 LibGpu.Packets.Clear();
                 LibPad.Receive(m);
-                (m as PsxMemory)?.FinishTransfers();
+                (m as PsxMemory)?.EndFrame();
                 KernelTables.VSyncInterrupt(c, m);
                 LibCd.Tick(c, m, Frame);
             }
