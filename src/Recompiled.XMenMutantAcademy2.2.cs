@@ -55,14 +55,16 @@ namespace Recompiled {
                 m.WriteU16(c.S0 + (uint)1514L, (ushort)c.A0);
                 m.WriteU16(c.V0 + (uint)(4L), (ushort)c.A0);
             }
-            c.A0 = (uint)(5000L);
-            c.V1 = (uint)(2148401152L);
-            c.V1 = c.V1 - (uint)31696L;
-            c.V0 = c.S1 + c.S2;
-            c.V0 = c.V0 << 2;
-            c.V0 = c.V0 + c.V1;
-            m.WriteU16(c.S0 + (uint)1514L, (ushort)c.A0);
-            m.WriteU16(c.V0 + (uint)(4L), (ushort)c.A0);
+            if (c.V1 != (uint)0L) {
+                c.A0 = (uint)(5000L);
+                c.V1 = (uint)(2148401152L);
+                c.V1 = c.V1 - (uint)31696L;
+                c.V0 = c.S1 + c.S2;
+                c.V0 = c.V0 << 2;
+                c.V0 = c.V0 + c.V1;
+                m.WriteU16(c.S0 + (uint)1514L, (ushort)c.A0);
+                m.WriteU16(c.V0 + (uint)(4L), (ushort)c.A0);
+            }
             // A2 keys the combos to last frame's bits: 8192, or 32768 when both were held. With
             // neither set, A2 stays all ones, so each target becomes the bit sum minus one, e.g.
             // 128 - 1 = 127.
