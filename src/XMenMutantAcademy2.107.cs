@@ -632,7 +632,8 @@ public static partial class XMenMutantAcademy2
         c.T0 = 3072u;
         // S3+36 takes V0 as func_8005E630 leaves it, not the -25 passed on the stack. No code that
         // changes V0 may go between that call and this store. The same holds for the stores at
-        // L_SetTrail and in moves 1426, 1444, 1443, 1455, 1457 and 1450.
+        // L_SetTrail and in moves 1426, 1444, 1443, 1457 and 1450. Move 1455 stores it too but
+        // then overwrites S3+36 with -1 before func_8010A5F0.
         m.WriteU16(c.S3 + 36u, (ushort) c.V0);
         c.V0 = 2u;
         m.WriteU16(c.S3 + 22u, (ushort) c.V0);
