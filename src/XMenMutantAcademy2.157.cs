@@ -1154,7 +1154,7 @@ namespace Recompiled {
     c.V0 = 0x000001ffu;
     m.WriteU16(c.SP + 24u, (ushort)0x0000);
     m.WriteU16(c.SP + 26u, (ushort)0x0000);
-    m.WriteU16(c.SP + 24u, (ushort)c.V0);
+    m.WriteU16(c.SP + 30u, (ushort)c.V0);
     c.RA = 0x8001624cu;
     ClearImage(c, m);
     c.RA = 0x80016254u;
