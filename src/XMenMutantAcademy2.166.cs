@@ -682,6 +682,7 @@ namespace Recompiled {
                     }
                     c.V0 = 0x1;
                     m.WriteU16(c.S4 + 0x55C, (ushort)0);
+                    goto L_Exit;
                 }
             }
             c.V0 = 0;
