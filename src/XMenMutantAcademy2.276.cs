@@ -157,7 +157,7 @@ public static partial class XMenMutantAcademy2
         // buffer, so a front-to-back walk would overwrite index bytes not yet read. Output starts
         // at the last 16-bit slot after the 768-byte palette and moves down 2 per index.
         c.A2  = (uint)(c.A0 + c.T2); /* A2 = R4 + T2 (R4 + T2) */
-        c.A2  = (uint)(c.A2 + 768); /* A2 = A2 + 00000300 (A2 + 0x00000300) */
+        c.A2  = (uint)(c.A2 + 767); /* A2 = A2 + 000002FF (A2 + 0x000002FF) */
         c.V0  = c.A0;
         c.V0  = (uint)c.V0 <<  1;
         c.V0  = (uint)(c.V0 + 766); /* V0 = V0 + 000002FE (V0 + 0x000002FE) */
