@@ -9,7 +9,8 @@ public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Updates the point lists for index A1 (first argument) of the object at A0. A2 is passed
-    /// unchanged to every func_8007FB10 call, and A3 is the slot index S2. On the first pass for an
+    /// to every func_8007FB10 call except the reference-point one, which passes 0, and A3 is the
+    /// slot index S2. On the first pass for an
     /// index, incoming records are sorted into three bands and anchors are set up. On every pass,
     /// each band's points are moved, jittered and re-spaced from a reference point.
     /// </summary>
@@ -694,7 +695,7 @@ public static partial class XMenMutantAcademy2
             c.RA = 0x8004C338;
             func_80074874(c, m);
         }
-        // Reference point: func_8007FB10 with offset (0, 0, -200).
+        // Reference point: func_8007FB10 with offset (0, 0, -200) and A2 = 0.
         c.S1 = 0x800D0000;
         c.S1 = c.S1 + 19936;
         c.A1 = c.S1;
