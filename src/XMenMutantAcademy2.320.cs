@@ -275,7 +275,7 @@ namespace Recompiled {
             m.WriteU32(c.SP + 160, c.S2);
             c.S2 = c.A1;
             m.WriteU32(c.SP + 152, c.S0);
-            c.S0 = 0x800D0400;
+            c.S0 = 0x800D0000;
             c.S0 = c.S0 + 28312;
             m.WriteU32(c.SP + 188, c.RA);
             m.WriteU32(c.SP + 184, c.FP);
