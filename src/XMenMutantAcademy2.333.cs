@@ -1053,7 +1053,7 @@ public static partial class XMenMutantAcademy2
                   c.V1 = c.V1 << 16;
                   if ((int)(c.V1) < 0)
                   {
-                    m.WriteU16(unchecked((uint)((int)(c.S2 + 118u))), (ushort)0);
+                    m.WriteU16(unchecked((uint)((int)(c.S2 + 116u))), (ushort)0);
                   }
                   c.V0 = (uint)((int)(short)m.ReadU16(unchecked((uint)((int)(c.S2 + 94u)))));
                   c.A0 = (uint)((int)(short)m.ReadU16(unchecked((uint)((int)(c.S2 + 4u)))));
