@@ -161,7 +161,7 @@ public static partial class XMenMutantAcademy2 {
                             c.V0 = c.V1 << 4;
                             c.V1 = m.ReadU32(c.FP + 20);
                             c.A0 = (uint)(ushort)m.ReadU16(c.V1 + 8);
-                            c.V1 = (uint)(ushort)m.ReadU16(c.FP + 16);
+                            c.V1 = (uint)(ushort)m.ReadU16(c.FP + 16) << 5;
                             // Falling slide: the positive gap is divided first and then negated,
                             // so truncation is toward zero both ways. Start 160, target 2 (64) and
                             // 4 frames give 24, stored as -24 (0xFFE8).
