@@ -691,6 +691,7 @@ namespace Recompiled
             c.A3 = 0;
             c.T1 = 2;
             do { c.A0 = m.ReadU32(c.T0);
+            c.T0 = c.T0 + 4;
             c.V0 = m.ReadU32(c.A0);
             c.A1 = c.V0 & 65535;
             // A match needs bits 16..19 below 8 and bits 16..18 equal to 2. On a match, the
