@@ -776,9 +776,9 @@ public static partial class XMenMutantAcademy2
                     c.A0 = c.A0 + 16u;
                     c.T0 = m.ReadU32(c.V1);
                     m.WriteU32(c.A0, c.T0);
-                    // Advance 136 equals the clear size, so this case leaves no cleared bytes past
-                    // the returned position.
-                    c.S3 = c.S3 + 136u;
+                    // Advance 120: two 52-byte copies plus 16 bytes of pointers. The clear reaches
+                    // 16 bytes past the returned position.
+                    c.S3 = c.S3 + 120u;
                     break;
                 // This table entry is treated like an out-of-range index.
                 case 2147952004u:
