@@ -494,8 +494,8 @@ namespace Recompiled
                     c.S1 = (uint)((int)c.T0 >> 12);
                 }
                 c.V0 = (uint)(short)m.ReadU16(c.S0 + 22);
-                c.LO = (uint)((long)(int)c.S2 * (long)(int)c.V1);
-                c.HI = (uint)(((ulong)((long)(int)c.S2 * (long)(int)c.V1)) >> 32);
+                c.LO = (uint)((long)(int)c.S2 * (long)(int)c.V0);
+                c.HI = (uint)(((ulong)((long)(int)c.S2 * (long)(int)c.V0)) >> 32);
                 if (c.V0 != c.A0)
                 {
                     c.T0 = c.LO;
