@@ -178,8 +178,8 @@ public static partial class XMenMutantAcademy2
                         if (c.V0 == 0)
                         {
                             c.V0 = (uint)(((short)m.ReadU16(c.A3 + 34)));
-                            c.V0 = ((int)c.V0 < -127) ? 1u : 0u;
-                            if (c.V0 != 0)
+                            c.V0 = ((int)c.V0 < 128) ? 1u : 0u;
+                            if (c.V0 == 0)
                             {
                                 culled = true;
                             }
