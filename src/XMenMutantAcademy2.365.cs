@@ -94,10 +94,10 @@ c.V1 = c.A2 << 2;
 c.V0 = c.V1 + c.V0;
 c.A3 = m.ReadU32(c.V0);
 c.T7 = m.ReadU32(c.SP + 136U);
-// The scan restarts from frame 0 when the requested frame is lower than the cached one or the
+// The scan restarts from frame 0 when the requested frame is not higher than the cached one or the
 // animation index differs. Otherwise it resumes at the frame after the cached one with the cached
 // cursor.
-c.V0 = (int)c.T7 < (int)c.A3 ? 1U : 0U;
+c.V0 = (int)c.T7 <= (int)c.A3 ? 1U : 0U;
 if (c.V0 != 0) {
 c.T1 = 0U;
 } else {
