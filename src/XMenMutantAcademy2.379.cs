@@ -63,7 +63,7 @@ namespace Recompiled
                     c.A3 = c.A3 + 1u;
                 }
             }
-            c.V0 = c.A3;
+            c.V0 = c.A0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
