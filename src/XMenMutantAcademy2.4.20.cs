@@ -192,6 +192,11 @@ namespace Recompiled
                 func_8006C268(c, m);
                 c.V0 = 0x801F0000;
                 c.T0 = m.ReadU32(c.V0 + 0x552C);
+                if ((int)c.T0 >= 0x3E8)
+                {
+                    c.T0 = 0x3E7;
+                    m.WriteU32(c.V0 + 0x552C, c.T0);
+                }
                 c.S5 = c.S5 | 0x851F;
                 // 0x51EB851F times v, taking the high word shifted right by 5, gives v / 100. For
                 // 345 this is 3, and the remainder 45 then splits into 4 and 5.
