@@ -553,8 +553,9 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ptr_8008FB98(CpuContext c, IMemory m)
         {
-            // Same steps as ptr_8008F978, but with its own word at 0x800AA2D0. After the open it
-            // passes 0x8008F6B4, the entry of ptr_8008F6B4, to UserFuncOpen.
+            // Same steps as ptr_8008F978, but with its own word at 0x800AA2D0, and the file is opened
+            // for writing (0x8002) instead of reading (0x8001). After the open it passes 0x8008F6B4,
+            // the entry of ptr_8008F6B4, to UserFuncOpen.
             CallRing.Enter(0x8008FB98);
             c.SP = c.SP - 32u;
             m.WriteU32(c.SP + 20u, c.S1);
@@ -578,7 +579,7 @@ namespace Recompiled
                 {
                     c.V0 = 1u;
                     c.A0 = c.S0 + 32u;
-                    c.A1 = 32769u;
+                    c.A1 = 32770u;
                     c.RA = 2148072492u;
                     open(c, m);
                     if ((int)c.V0 >= 0)
