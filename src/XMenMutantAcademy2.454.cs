@@ -239,7 +239,7 @@ namespace Recompiled {
             c.V1 = 0x0u;
             m.WriteU32(unchecked(c.SP + 0x2Cu), c.RA); // sw
             if ((c.S4 & 0x1u) != 0u) {
-                c.V0 = m.ReadU32(0x801F0000u + 0x4F68u);
+                c.V0 = 0x801F0000u + 0x4F68u;
                 m.WriteU32(unchecked(c.SP + 0x10u), c.V0); // sw
                 c.RA = 0x801F0490u;
                 // A0..A3 still hold the untouched arguments, so this call matches
