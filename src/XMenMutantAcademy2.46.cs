@@ -143,8 +143,8 @@ public static partial class XMenMutantAcademy2
         c.A3 = c.A1;
         c.RA = 2148623324u;
         func_800584F4(c, m);
-        // The word at 0x800B0000-9480 indexes 44-byte entries from 0x800B0000+11176. Index 3 gives
-        // +132, and that address is stored at 1212.
+        // The word at 0x800E0000-9480 (0x800DDAF8) indexes 44-byte entries from 0x800B0000+11176.
+        // Index 3 gives +132, and that address is stored at 1212.
         c.V0 = 2148401152u;
         m.WriteU16(c.S1 + 1510u, (ushort)c.S3);
         c.A0 = m.ReadU32(c.V0 - 9480);
