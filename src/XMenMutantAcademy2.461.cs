@@ -160,9 +160,11 @@ step_zero:
             func_800662BC(c, m);
             c.V1 = 0x800Du << 16;
             c.V1 -= 0x77E0;
-            // The result of func_800662BC steers the frame. Result 1 goes to clear_state, results
-            // 2 and 4 arm an attempt, and any other value goes straight to the mode checks. The
-            // words at 0x800C883C and 0x800C887C are cleared first whatever the result.
+            // The result of func_800662BC steers the frame. Result 1 goes to clear_state, result
+            // 4 arms an attempt, and any other value, 2 included, goes straight to the mode
+            // checks. 2 is the value the arming block leaves in 0x800AACFC, which the handlers
+            // return on frames with no new event. The words at 0x800C883C and 0x800C887C are
+            // cleared first whatever the result.
             c.A1 = c.V0;
             c.V0 = 2u;
             m.WriteU32(c.V1 + 0x1C, 0u);
@@ -212,8 +214,8 @@ step_zero:
                     c.V0 <<= 2;
                     c.V0 += c.A0;
                     c.V0 = (uint)(short)m.ReadU16(c.V0 + 0x406);
-                    // The window is 120 frames in four cases: the lesson equals this result in
-                    // mode 5 at sub-step 1; lesson 0x18 in mode 3 at sub-step 2; lesson 0x1A in
+                    // The window is 120 frames in four cases: lesson 4 (A1 still holds the result)
+                    // in mode 5 at sub-step 1; lesson 0x18 in mode 3 at sub-step 2; lesson 0x1A in
                     // mode 5 at sub-step 1; or lesson 0xC in mode 5 at sub-step 1. Otherwise it is
                     // 60.
                     if (c.V0 != c.A1) {
@@ -349,8 +351,8 @@ short_timer:
 store_timer:
                     m.WriteU32(c.V1 + 0x5730, c.V0);
                 }
-                // 0x800AACFC is set to 2 whenever result 2 or 4 arrives, whether or not the timer
-                // was rearmed.
+                // 0x800AACFC is set to 2 whenever result 4 arrives, whether or not the timer was
+                // rearmed.
                 c.V1 = 0x800Bu << 16;
                 c.V0 = 2u;
                 m.WriteU32(c.V1 - 0x5304, c.V0);
