@@ -448,7 +448,7 @@ public static void func_80108798(CpuContext c, IMemory m) {
     c.A2 = 0x654;
     do {
         c.A1 = c.A2 + c.T3;
-        // Writes happen only when +0x406 is 0x1A. Then +0x408 of 0 gives (0xFF,0xEC,4), 1 or 2
+        // Writes happen only when +0x406 is 0x1A. Then +0x408 of 0 or 1 gives (0xFF,0xEC,4), 2
         // gives (0xD4,0x54,0xC6), and 5 gives (0xF4,0xCA,0x84). Any other value leaves the entry
         // unchanged but still advances 6 bytes, so fighter i always maps to entry i.
         c.V1 = (uint)(short)m.ReadU16(c.A1 + 0x406);
