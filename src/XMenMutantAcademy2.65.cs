@@ -576,7 +576,7 @@ namespace Recompiled
                 {
                     c.S0 = 3;
                 }
-                else if ((c.A2 & 32u) != 0)
+                else if ((c.A1 & 32u) != 0)
                 {
                     c.S0 = 4;
                 }
