@@ -77,6 +77,16 @@ namespace XMenMutantAcademy2.Tests
             Assert.Equal(2u, c.V0);
         }
 
+        /// <summary>An input history entry with mask bit 0x1 draws the label at 0x801F4F68 (here empty) and moves x on by 15.</summary>
+        [Fact]
+        public void AHistoryEntrysFirstLabelIsDrawnFromItsAddress()
+        {
+            m.WriteU32(c.SP + 16, 1);
+            c.A0 = 100; c.A1 = 50; c.A2 = 0x808080; c.A3 = 0;
+            func_801F0444(c, m);
+            Assert.Equal(115u, c.V0);
+        }
+
         [Fact]
         public void TheEnvironmentIsPutAndLoadImagePutsThePixelsIntoVram()
         {

@@ -49,6 +49,46 @@ namespace XMenMutantAcademy2.Tests
             Assert.Equal(handled, m.ReadU16(defender + 0x5F6));
         }
 
+        /// <summary>With +0x59F set and +0x510 at 0, the hit is still handled: the call answers 1.</summary>
+        [Fact]
+        public void HitOnADefenderWithNoHealthLeftIsHandled()
+        {
+            uint attacker = Record(0), defender = Record(1);
+            m.WriteU32(defender + 0x140, 1);
+            m.WriteU8(defender + 0x59F, 1);
+            foreach (uint r in new[] { attacker, defender })
+            {
+                m.WriteU32(r + 0x34, 5);
+                m.WriteU16(r + 2, 1);
+            }
+            m.WriteU32(0x800C62C0 + 4 * 5, 0x80100000);
+            for (uint i = 0; i < 25; i++)              // the two jump tables the executable holds
+            {
+                m.WriteU32(0x800954FC + 4 * i, 0x800151CC);
+                m.WriteU32(0x800955CC + 4 * i, 0x80015324);
+            }
+            c.A0 = 0; c.A1 = 1; c.A2 = 0; c.A3 = 0;
+            func_80019A94(c, m);
+            Assert.Equal(1u, c.V0);
+        }
+
+        /// <summary>The gauge at +1514 and the table entry's +4 are preset to 5000 only while the preset word is set.</summary>
+        [Theory]
+        [InlineData(0u, 100u, 0u)]
+        [InlineData(1u, 5000u, 5000u)]
+        public void GaugeIsPresetOnlyWhileThePresetWordIsSet(uint preset, uint gauge, uint entry)
+        {
+            const uint record = 0x80110000;
+            m.WriteU16(record, 1);
+            m.WriteU16(record + 1512, 1);               // no meter work this frame
+            m.WriteU16(record + 1514, 100);
+            m.WriteU32(0x800B0000 - 20996, preset);
+            c.A0 = record;
+            func_800387F0(c, m);
+            Assert.Equal(gauge, m.ReadU16(record + 1514));
+            Assert.Equal(entry, m.ReadU16(0x800E0000 - 31696 + 4));
+        }
+
         /// <summary>Each live fighter faces the other (+0x40C) and takes the mode its table row gives (+0xD8):
         /// row 0 holds 0, which means 0x2000; fighter 1's row 1 holds 3, which means 0x4000.</summary>
         [Theory]

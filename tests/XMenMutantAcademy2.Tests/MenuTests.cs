@@ -52,6 +52,20 @@ namespace XMenMutantAcademy2.Tests
             Assert.Equal(expected, c.V0);
         }
 
+        /// <summary>With bit 0x2000 set in the menu record's +32 word, button bit 32 of its +36 word picks choice 4,
+        /// which func_800511F8 accepts, into the slot of side 1 (0x800A206C).</summary>
+        [Fact]
+        public void ButtonBit32PicksChoice4WhenTheRecordsBit8192IsSet()
+        {
+            m.WriteU32(Screen - 3740, 0);
+            m.WriteU32(Screen - 6840 + 32, 0x2000);
+            m.WriteU32(Screen - 6840 + 36, 0x20);
+            m.WriteU32(0x801C9214, 0x801CFE68);          // func_801CFDC0's entry for choice 4: its flag bit is clear
+            m.WriteU8(0x800A1DCC, 1);                    // func_800511F8's byte for index 0, choice 4: available
+            func_801D500C(c, m);
+            Assert.Equal(4u, m.ReadU32(0x800A206C));
+        }
+
         /// <summary>Bits 0x8000 and 0x2000 flip the choice of each open side (0xB84/0xB88 and 0xB7C/0xB80);
         /// each case first writes its own prompt into the text buffer.</summary>
         [Theory]
