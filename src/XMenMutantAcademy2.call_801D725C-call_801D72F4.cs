@@ -7,7 +7,7 @@ public static partial class XMenMutantAcademy2
 {
     /// <summary>
     /// Case 0x801D725C of the option screen's table, worked out from the same case written inline
-    /// in func_801D710C (XMenMutantAcademy2.70.cs): prompt 64, or prompt 65 once when the byte at
+    /// in func_801D710C: prompt 64, or prompt 65 once when the byte at
     /// S1+21 is 1 and 0xB8C is set (as in call_801D7334). The pass itself is call_801D72C0's.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -42,7 +42,7 @@ public static partial class XMenMutantAcademy2
 
     /// <summary>
     /// Case 0x801D72A0 of the option screen's table, worked out from the same case written inline
-    /// in func_801D710C (XMenMutantAcademy2.70.cs): prompt 63, then call_801D72C0's pass.
+    /// in func_801D710C: prompt 63, then call_801D72C0's pass.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void call_801D72A0(CpuContext c, IMemory m)

@@ -1,4 +1,4 @@
-// XMenMutantAcademy2.cs - translated C# functions
+// XMenMutantAcademy2.call_800351F0-func_80035748.cs - translated C# functions
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;

@@ -1,6 +1,0 @@
-namespace Recompiled
-{
-    public static partial class XMenMutantAcademy2
-    {
-    }
-}

@@ -1,5 +1,0 @@
-namespace Recompiled;
-
-public static unsafe partial class XMenMutantAcademy2
-{
-}
