@@ -10,7 +10,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 8: memory card saves through the game's card routines and the kernel's file calls, on a card
+    /// <summary>Memory card saves through the game's card routines and the kernel's file calls, on a card
     /// image in a folder the test makes.</summary>
     public class CardTests : IDisposable
     {

@@ -11,7 +11,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 2: the game's file table and sector reads on an ISO 9660 image the test builds.</summary>
+    /// <summary>The game's file table and sector reads on an ISO 9660 image the test builds.</summary>
     public class DiscTests : IDisposable
     {
         const uint Table = 0x8009CDD0, Names = 0x80010000, Buffer = 0x80100000;

@@ -9,7 +9,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 4: display lists built by the game's own primitive routines, handed to the GPU stand-in.</summary>
+    /// <summary>Display lists built by the game's own primitive routines, handed to the GPU stand-in.</summary>
     public class DrawTests
     {
         const uint Ot = 0x80100000, Poly = 0x80101000, Sprite = 0x80101100, Page = 0x80101200, Rect = 0x80102000, Pixels = 0x80102010;

@@ -6,7 +6,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 12: a hit and a decision pass on fighter records the test writes (1620 bytes each from 0x800AD984).</summary>
+    /// <summary>A hit and a decision pass on fighter records the test writes (1620 bytes each from 0x800AD984).</summary>
     public class FightTests
     {
         readonly CpuContext c;

@@ -8,7 +8,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 10: the kernel's events, the interrupt callbacks run on each VSync, and critical sections.</summary>
+    /// <summary>The kernel's events, the interrupt callbacks run on each VSync, and critical sections.</summary>
     public class KernelTests
     {
         const uint Class = 0xF0000009, Spec = 0x20, Counter = 0x801064B8 + 80;

@@ -9,7 +9,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 6: the program's C library on strings and buffers the test writes in RAM, and the kernel's heap.</summary>
+    /// <summary>The program's C library on strings and buffers the test writes in RAM, and the kernel's heap.</summary>
     public class LibcTests
     {
         const uint A = 0x80100000, B = 0x80100100, D = 0x80100200, Fmt = 0x80100300;

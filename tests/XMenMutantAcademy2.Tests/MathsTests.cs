@@ -7,7 +7,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 5: the program's fixed-point maths (4096 = 1.0) on tables the test writes, and the GTE's projection.</summary>
+    /// <summary>The program's fixed-point maths (4096 = 1.0) on tables the test writes, and the GTE's projection.</summary>
     public class MathsTests
     {
         const uint Mat = 0x80100000, Vec = 0x80100040, Out = 0x80100050, Arg = 0x80100060;

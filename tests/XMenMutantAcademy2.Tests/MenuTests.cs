@@ -9,7 +9,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 11: a prompt's answer and an option screen's choices, on menu state the test writes.</summary>
+    /// <summary>A prompt's answer and an option screen's choices, on menu state the test writes.</summary>
     public class MenuTests
     {
         const uint Screen = 0x801E0000, Text = 0x801F8F48, Strings = 0x80100000;

@@ -8,7 +8,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 7: the pad stand-in's buttons through the game's pad buffers into a menu's cursor.</summary>
+    /// <summary>The pad stand-in's buttons through the game's pad buffers into a menu's cursor.</summary>
     public class PadTests
     {
         const uint Port1 = 0x800E1D30, Port2 = 0x800E1D52, Input = 0x801DE548, Menu = 0x80100000;

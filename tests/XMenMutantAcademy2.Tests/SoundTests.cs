@@ -8,7 +8,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 9: the sound routines on the sound chip's registers (plain I/O registers from 0x1F801C00).</summary>
+    /// <summary>The sound routines on the sound chip's registers (plain I/O registers from 0x1F801C00).</summary>
     public class SoundTests
     {
         const uint Spu = 0x1F801C00;

@@ -10,7 +10,7 @@ using static Recompiled.XMenMutantAcademy2;
 
 namespace XMenMutantAcademy2.Tests
 {
-    /// <summary>Job 3: a streamed file's frames through the ring, as the movie player asks for them.</summary>
+    /// <summary>A streamed file's frames through the ring, as the movie player asks for them.</summary>
     public class StreamTests : IDisposable
     {
         const uint Ring = 0x80120000, Record = 0x80110000, Name = 0x80110100, Player = 0x801F48F0, Out = 0x80110200;
