@@ -56,7 +56,7 @@ namespace RecompOne.Runtime
                     break;
                 case 0x2D: Otz((short)C[29] * ((long)D[17] + D[18] + D[19])); break;
                 case 0x2E: Otz((short)C[30] * ((long)D[16] + D[17] + D[18] + D[19])); break;
-                // Matrix mx (rotation, light, colour), vector v (V0-V2, IR), translation cv (TR, BK, none).
+                // Matrix mx (rotation, light, colour), vector v (V0-V2, IR), translation cv (TR, BK, FC, none).
                 case 0x12: Transform((int)(command >> 17 & 3) * 8, (int)(command >> 15 & 3), (int)(command >> 13 & 3), sf, lm); break;
                 case 0x28: for (int k = 1; k <= 3; k++) MacIr(k, (long)(short)D[8 + k] * (short)D[8 + k], sf, lm); break;
                 case 0x3D: for (int k = 1; k <= 3; k++) MacIr(k, (long)(short)D[8] * (short)D[8 + k], sf, lm); PushColour(); break;

@@ -96,8 +96,8 @@ namespace RecompOne.Runtime.Sdk
             for (int i = 0; address != 0 && i < count; i++) m.WriteU8(address + (uint)i, bytes[i]);
         }
 
-        /// <summary>Calls a routine of the game as an interrupt does, with A0 and A1 pointing at the bytes (put below
-        /// the stack); every register is as it was afterwards.</summary>
+        /// <summary>Calls a routine of the game as an interrupt does, with A0 as given and A1 pointing at the bytes (put
+        /// below the stack); every register is as it was afterwards.</summary>
         internal static void Interrupt(CpuContext c, IMemory m, uint function, uint a0, byte[] bytes = null)
         {
             if (function == 0) return;

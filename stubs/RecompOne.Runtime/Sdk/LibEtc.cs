@@ -20,7 +20,7 @@ namespace RecompOne.Runtime.Sdk
         public static void Reset() => FrameLimit = Frame = last = 0;
 
         /// <summary>A0 &lt; 0: V0 the count of vertical blanks. 0: waits for the next one; n &gt; 1: waits n; 1: no wait. V0 is
-        /// then the time since the last VSync, in lines (no time passes between vertical blanks here).</summary>
+        /// then the time since the last VSync, in lines, counted in whole frames.</summary>
         public static void VSync(CpuContext c, IMemory m)
         {
             int mode = (int)c.A0;
