@@ -742,9 +742,8 @@ public static partial class XMenMutantAcademy2
                     m.WriteU8(c.S0 + 41u, (byte)c.V1);
                     m.WriteU8(c.S0 + 42u, (byte)c.V1);
                     m.WriteU8(c.S0 + 37u, (byte)c.V0);
-                    // The fourth coordinate pair gets no S2 offset on its first byte, unlike the
-                    // other three.
                     c.V0 = (uint)m.ReadU8(c.S1 + 0x1Eu);
+                    c.V0 = c.V0 + c.S2;
                     c.V1 = c.S0;
                     m.WriteU8(c.V1 + 48u, (byte)c.V0);
                     c.V0 = (uint)m.ReadU8(c.S1 + 0x1Fu);

@@ -87,6 +87,20 @@ namespace XMenMutantAcademy2.Tests
             Assert.Equal(115u, c.V0);
         }
 
+        /// <summary>A four-corner textured packet (table entry 0 names its case) adds the texture's x offset to each corner's u.</summary>
+        [Fact]
+        public void AQuadsFourCornersAllGetTheTextureOffset()
+        {
+            const uint Table = 0x8008A710, Record = Poly;
+            m.WriteU32(Table, 0x80072390);
+            for (uint i = 0; i < 8; i++) m.WriteU8(Record + 0x18 + i, (byte)(0x10 * i));
+            // Fifth argument: the texture's VRAM x, 0x25, gives the u offset (0x25 * 2) & 0x7F = 0x4A.
+            m.WriteU32(c.SP + 16, 0x25);
+            c.A0 = Record; c.A1 = Rect; c.A2 = Pixels; c.A3 = 0;
+            func_80071BE8(c, m);
+            Assert.Equal(new[] { 0x4A, 0x6A, 0x8A, 0xAA }, new uint[] { 12, 24, 36, 48 }.Select(o => (int)m.ReadU8(Rect + o)));
+        }
+
         [Fact]
         public void TheEnvironmentIsPutAndLoadImagePutsThePixelsIntoVram()
         {
